@@ -18,7 +18,7 @@ namespace MeldaRio
     /// </summary>
     class GraphController
     {
-        public String specificationPath = Path.Combine(Application.StartupPath, @"SupportingFiles\GraphSpecXMLs");
+        public String specificationPath = Path.Combine(Application.StartupPath, @"SupportingFiles/GraphSpecXMLs");
 
         public List<GraphContainer> graphs;
         public Dictionary<string, BitJustification> justDict;
@@ -44,9 +44,9 @@ namespace MeldaRio
             {
                 // The relative path resolves against the current working directory, not the
                 // application folder used for specificationPath.
-                if (File.Exists(@"SupportingFiles\GraphSpecXMLs\DefaultGraphSpec.xml"))
+                if (File.Exists(@"SupportingFiles/GraphSpecXMLs/DefaultGraphSpec.xml"))
                 {
-                    xmlD.Load(@"SupportingFiles\GraphSpecXMLs\DefaultGraphSpec.xml");
+                    xmlD.Load(@"SupportingFiles/GraphSpecXMLs/DefaultGraphSpec.xml");
                 }
                 else
                 {
@@ -209,7 +209,7 @@ namespace MeldaRio
         {
             if (!Directory.Exists(specificationPath))
             {
-                specificationPath = Path.Combine(Application.StartupPath, @"SupportingFiles\GraphSpecXMLs");
+                specificationPath = Path.Combine(Application.StartupPath, @"SupportingFiles/GraphSpecXMLs");
             }
         }
 

@@ -25,8 +25,8 @@ namespace MeldaRio
 
         private OpenFileDialog openFileDialog1 = new OpenFileDialog();
         private string currentTab = "portTab";
-        private string commandFolderPath = Path.Combine(Application.StartupPath, @"SupportingFiles\CommandListFiles");
-        private string firmwareFolderPath = Path.Combine(Application.StartupPath, @"SupportingFiles\FirmwareFiles\Binaries");
+        private string commandFolderPath = Path.Combine(Application.StartupPath, @"SupportingFiles/CommandListFiles");
+        private string firmwareFolderPath = Path.Combine(Application.StartupPath, @"SupportingFiles/FirmwareFiles/Binaries");
         private readonly byte[] RESPONSE_VERSION_REQUEST = { 0x00, 0x58, 0xF1, 0x2C, 0x00, 0x80, 0xF1, 0x91, 0x27, 0x00, 0x50, 0x00, 0x00, 0x00, 0x00, 0x7E };
         /// <summary>
         /// Little-endian 32-bit values, for example 0x1388 = 5000, 0x9C40 = 40000.
@@ -83,7 +83,7 @@ namespace MeldaRio
         private bool graphCleared = true;
         private byte RLI_APP_ADDR = 0x03;
 
-        string loggingBaseFolderPath = Path.Combine(Application.StartupPath, @"SupportingFiles\Logging");
+        string loggingBaseFolderPath = Path.Combine(Application.StartupPath, @"SupportingFiles/Logging");
         private List<LoggingItem> loggableItems = new List<LoggingItem>();
 
         private bool timerRunning = true;
@@ -110,19 +110,19 @@ namespace MeldaRio
             doc.XmlResolver = null;
             // The settings path is relative, so it resolves against the current directory, not the
             // startup folder.
-            if (!File.Exists(@"SupportingFiles\Settings.xml"))
+            if (!File.Exists(@"SupportingFiles/Settings.xml"))
             {
                 //just make the file
                 XmlDocument tDoc = new XmlDocument();
                 tDoc.AppendChild(tDoc.CreateXmlDeclaration("1.0", "utf-8", "no"));
                 tDoc.AppendChild(tDoc.CreateElement("KIT_SETTINGS"));
-                tDoc.Save(@"SupportingFiles\Settings.xml");
+                tDoc.Save(@"SupportingFiles/Settings.xml");
             }
-            doc.Load(@"SupportingFiles\Settings.xml");
+            doc.Load(@"SupportingFiles/Settings.xml");
 
-            if (File.Exists(@"SupportingFiles\KIT Quick Start.rtf"))
+            if (File.Exists(@"SupportingFiles/KIT Quick Start.rtf"))
             {
-                quickStartRichTextBox.LoadFile(@"SupportingFiles\KIT Quick Start.rtf");
+                quickStartRichTextBox.LoadFile(@"SupportingFiles/KIT Quick Start.rtf");
             }
             else
             {
@@ -273,13 +273,13 @@ namespace MeldaRio
         {
             XmlDocument doc = new XmlDocument();
             doc.XmlResolver = null;
-            if (!File.Exists(@"SupportingFiles\Settings.xml"))
+            if (!File.Exists(@"SupportingFiles/Settings.xml"))
             {
                 // File.Create returns an open stream that is never closed here, so the Load below
                 // can fail on a newly created file.
-                System.IO.File.Create(@"SupportingFiles\Settings.xml");
+                System.IO.File.Create(@"SupportingFiles/Settings.xml");
             }
-            doc.Load(@"SupportingFiles\Settings.xml");
+            doc.Load(@"SupportingFiles/Settings.xml");
 
             XmlNode root = doc.SelectSingleNode("//KIT_SETTINGS");
             if (root == null)
@@ -391,7 +391,7 @@ namespace MeldaRio
                 root.AppendChild(tooltipChild);
             }
 
-            doc.Save(@"SupportingFiles\Settings.xml");
+            doc.Save(@"SupportingFiles/Settings.xml");
         }
 
         #region updated communication Functions
@@ -427,7 +427,7 @@ namespace MeldaRio
             serialPort1.DataReceived += ISF_DataReceived_2_0_Burst;
 
             // The firmware list path is relative, not taken from firmwareFolderPath.
-            freedomHandler = new FreedomHandler(@"SupportingFiles\FirmwareFiles\FirmwareFileList.xml");
+            freedomHandler = new FreedomHandler(@"SupportingFiles/FirmwareFiles/FirmwareFileList.xml");
             firmwareListBox.DisplayMember = "display";
             foreach (FreedomHandler.FirmwareFileInfo file in freedomHandler.FirmwareList)
             {

@@ -810,7 +810,7 @@ namespace MeldaRio
             else
             {
 
-                if (packet.ResponseKind == ResponceType.NOT_READ)
+                if (packet.ResponseKind == ResponceType.CI)
                 {
                     List<byte> pack2Bytes = new List<byte>();
                     pack2Bytes.Add(packet.protocolID);
@@ -1025,7 +1025,7 @@ namespace MeldaRio
         {
             if (!Directory.Exists(commandFolderPath))
             {
-                commandFolderPath = Path.Combine(Application.StartupPath, "SupportingFiles\\CommandListFiles");
+                commandFolderPath = Path.Combine(Application.StartupPath, "SupportingFiles/CommandListFiles");
             }
         }
 

@@ -15,9 +15,9 @@ namespace MeldaRio
     {
         private void resetFolderReferencesToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            commandFolderPath = Path.Combine(Application.StartupPath, "SupportingFiles\\CommandListFiles");
-            firmwareFolderPath = Path.Combine(Application.StartupPath, "SupportingFiles\\FirmwareFiles\\Binaries");
-            graphController.specificationPath = Path.Combine(Application.StartupPath, "SupportingFiles\\GraphSpecXMLs");
+            commandFolderPath = Path.Combine(Application.StartupPath, "SupportingFiles/CommandListFiles");
+            firmwareFolderPath = Path.Combine(Application.StartupPath, "SupportingFiles/FirmwareFiles/Binaries");
+            graphController.specificationPath = Path.Combine(Application.StartupPath, "SupportingFiles/GraphSpecXMLs");
 
             // Checked after the other three paths are set, so those always reset even when this
             // one is refused.
@@ -30,7 +30,7 @@ namespace MeldaRio
             }
             else
             {
-                loggingBaseFolderPath = Path.Combine(Application.StartupPath, "SupportingFiles\\Logging");
+                loggingBaseFolderPath = Path.Combine(Application.StartupPath, "SupportingFiles/Logging");
                 loggingFolderNameBox.Text = loggingBaseFolderPath;
             }
         }

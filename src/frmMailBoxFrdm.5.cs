@@ -551,7 +551,7 @@ namespace MeldaRio
             //the default path for firmware, try to use it, if it isn't found, then just use the APP path (our folder has been removed)
             if (!Directory.Exists(firmwareFolderPath))
             {
-                firmwareFolderPath = Path.Combine(Application.StartupPath, "SupportingFiles\\FirmwareFiles");
+                firmwareFolderPath = Path.Combine(Application.StartupPath, "SupportingFiles/FirmwareFiles");
             }
         }
 

@@ -1,0 +1,30 @@
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace MeldaRio.Tests
+{
+    public class StartTests
+    {
+        [Fact]
+        public void MainWindowOpensWithItsTabsGuideCatalogueGraphsAndLoggingRows()
+        {
+            using (FormDriver driver = new FormDriver())
+            {
+                TabControl tabs = driver.Get<TabControl>("tabControl1");
+                Assert.Equal(new[] { "portTab", "cmdIntTab", "graphTab", "regLevelTab", "reProgTab", "loggingTab" },
+                             tabs.TabPages.Cast<TabPage>().Select(p => p.Name));
+                Assert.Contains("Quick Start", driver.Text("quickStartRichTextBox"));
+                Assert.Equal("115200", driver.Text("baudRateComboBox"));
+                Assert.Equal(2, driver.Get<ListBox>("firmwareListBox").Items.Count);
+                Assert.Contains("Has Register Level Interface?: Yes", driver.Text("coreInfoTextBox"));
+                Assert.Contains("Sub1_Data.txt", driver.Text("appInfoTextBox"));
+                Assert.Equal(new[] { "Accelerometer Stream", "Quick-Read" },
+                             driver.Get<ListBox>("graphsBox").Items.Cast<GraphContainer>().Select(g => g.name));
+                Assert.Equal(2, driver.Get<TableLayoutPanel>("graphLayoutPanel").Controls.Count);
+                string[] logged = driver.Get<TableLayoutPanel>("loggingTableLayoutPanel").Controls.OfType<Label>().Select(l => l.Text).ToArray();
+                Assert.Equal(new[] { "Item", "File Name", "Logging", "Command/Response Box", "Streaming Box", "RLI Response Box", "Accelerometer Stream", "Quick-Read" }, logged);
+            }
+        }
+    }
+}
