@@ -514,7 +514,8 @@ namespace MeldaRio
             hostMailState = HOST_MAILBOX_COM_STATE.FINDING;
 
             initializeLogging();
-            
+
+            checkCommandArgs();
         }
         private void checkCommandArgs()
         {

@@ -736,7 +736,8 @@ namespace MeldaRio
                                     stringToScreen.Append((0x7E).ToString("X2") + "  ");
                                 }
                             }
-                            else
+                            // The byte after an escape was shown as part of its pair above.
+                            else if (transData[i - 1] != 0x7D)
                             {
                                 stringToScreen.Append(transData[i].ToString("X2") + "  ");
                             }
