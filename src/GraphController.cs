@@ -439,20 +439,21 @@ namespace MeldaRio
                             byte[] dataBytes = BitConverter.GetBytes(preWorkingValue);
 
                             //Check for endian shenanigans
-                            if (BitConverter.IsLittleEndian)
+                            if (BitConverter.IsLittleEndian && pC.units != Units.COUNTS)
                             {
-                                // The four bytes are reversed on little-endian hosts before being
-                                // read back as a number.
+                                // As for ordinary plots below, counts are read as packed; the
+                                // four bytes of the other units are reversed on little-endian
+                                // hosts before being read back as a number.
                                 dataBytes = dataBytes.Reverse().ToArray();
                             }                            
                             switch (pC.units)
 		                    {
                                 case Units.COUNTS:
                                     plotVal = (int)BitConverter.ToInt32(dataBytes, 0);
-                                    // Dividing by 2^(bitsOfData % 32) brings a left-aligned field
-                                    // back to its count. With 16 bits, 0x12340000 / 65536 gives
-                                    // 0x1234. With 32 bits the modulus is 0, so the divisor is 1.
-                                    plotVal /= (int)Math.Pow((double)2, (double)(pC.bitsOfData % 32));  //the mod 32 will fix the right justified values without any funky math, still know the exact value being shown
+                                    // Dividing by 2^(32 - bitsOfData) brings the field at the top
+                                    // of the word back to its count. With 16 bits, 0x12340000 /
+                                    // 65536 gives 0x1234. With 32 bits the divisor is 1.
+                                    plotVal /= Math.Pow((double)2, (double)(32 - pC.bitsOfData));  //the field sits at the top of the word, so this leaves the exact value being shown
                                     break;
                                 case Units.FLOAT:
                                     plotVal = BitConverter.ToSingle(dataBytes, 0);
@@ -547,7 +548,7 @@ namespace MeldaRio
                         {
                             case Units.COUNTS:
                                 plotVal = (int)BitConverter.ToInt32(dataBytes, 0);
-                                plotVal /= (int)Math.Pow((double)2, (double)(pC.bitsOfData % 32));  //the mod 32 will fix the right justified values without any funky math, still know the exact value being shown
+                                plotVal /= Math.Pow((double)2, (double)(32 - pC.bitsOfData));  //the field sits at the top of the word, so this leaves the exact value being shown
                                 break;
                             case Units.FLOAT:
                                 plotVal = BitConverter.ToSingle(dataBytes, 0);

@@ -60,7 +60,9 @@ namespace MeldaRio.Tests
 
         public void Menu(string name)
         {
-            Get<MenuStrip>("menuStrip2").Items.Find(name, true).Single().PerformClick();
+            Func<ToolStripItemCollection, IEnumerable<ToolStripMenuItem>> all = null;
+            all = items => items.OfType<ToolStripMenuItem>().SelectMany(i => new[] { i }.Concat(all(i.DropDownItems)));
+            all(Get<MenuStrip>("menuStrip2").Items).Single(i => i.Name == name).PerformClick();
             Pump(50);
         }
 
