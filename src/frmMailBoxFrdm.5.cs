@@ -333,9 +333,9 @@ namespace MeldaRio
                 }
             }
 
-            // The parsed count plus numEscaped must equal the "# of Bytes to Write" box, or
-            // nothing is sent.
-            if (valsToWrite.Count + numEscaped != numBytes)
+            // The parsed count less numEscaped, the number of values entered, must equal the "#
+            // of Bytes to Write" box, or nothing is sent.
+            if (valsToWrite.Count - numEscaped != numBytes)
             {
                 MessageBox.Show("Must enter same number of bytes as \"# of Bytes to Write\" entry");
                 return;

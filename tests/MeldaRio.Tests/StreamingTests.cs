@@ -51,5 +51,20 @@ namespace MeldaRio.Tests
                 FormDriver.WaitUntil(() => Regex.Matches(driver.Text("rtbCmd"), "02  80  00  00  00").Count == 2);
             }
         }
+
+        [Fact]
+        public void AQuickReadIsShownAndGraphedOnTheQuickReadGraph()
+        {
+            using (FormDriver driver = new FormDriver())
+            {
+                ConnectionTests.Connect(driver);
+                driver.Tab("cmdIntTab");
+                driver.Get<ComboBox>("txtBytes2Write").Text = "01 02 04 00 08";
+                driver.Click("btnMBWrite");
+                FormDriver.WaitUntil(() => Points(driver, "Quick-Read", 1) == 1);
+                Assert.Contains("ISF Command Interpreter - Device Response", driver.Text("rtbStream"));
+                Assert.Equal(0, Points(driver, "Accelerometer Stream", 1));
+            }
+        }
     }
 }
