@@ -576,6 +576,9 @@ namespace MeldaRio
             //Make sure user clicked ok on the dialog
             if (firmwareDialogResult == DialogResult.OK)
             {
+                // Setting the list index to -1 lets firmwareListBox_SelectedIndexChanged reset
+                // selectedFirmware, so the manual choice is stored afterwards.
+                firmwareListBox.SelectedIndex = -1;
                 selectedFirmware = new FreedomHandler.FirmwareFileInfo();
                 // A hand-picked file is not tied to a board type, so it is marked Any_FRDM.
                 selectedFirmware.requiredDevice = FreedomHandler.DeviceType.Any_FRDM;
@@ -584,9 +587,6 @@ namespace MeldaRio
                 selectedFirmware.display = firmwareDialog.SafeFileName;
 
                 otherFirmSelectedTextBox.Text = selectedFirmware.display;
-                // Setting the list index to -1 lets firmwareListBox_SelectedIndexChanged reset
-                // selectedFirmware, so the manual choice must be stored again afterwards.
-                firmwareListBox.SelectedIndex = -1;
             }
             
             firmwareDialog.Dispose();
@@ -693,15 +693,14 @@ namespace MeldaRio
 
         private void programFrdmButton_Click(object sender, EventArgs e)
         {
-            // The empty-path and empty-drive checks rely on the reset objects having empty strings
-            // in these fields.
-            if (selectedFirmware.path == "")
+            // The reset objects hold null in these fields, so null counts as empty.
+            if (string.IsNullOrEmpty(selectedFirmware.path))
             {
                 MessageBox.Show("You must select a Firmware file before programming");
                 return;
             }
 
-            if (selectedDevice.driveLetter == "")
+            if (string.IsNullOrEmpty(selectedDevice.driveLetter))
             {
                 MessageBox.Show("You must select a device before programming");
                 return;
