@@ -46,15 +46,15 @@ namespace MeldaRio.Tests
         {
             using (FormDriver driver = ReprogrammingTab())
             {
-                driver.Files.Enqueue(Path.GetFullPath("SupportingFiles/FirmwareFiles/Binaries/K64F_Accel.bin"));
-                driver.Click("chooseOtherFirmButton");
-                Assert.Equal("K64F_Accel.bin", driver.Text("otherFirmSelectedTextBox"));
-                Assert.Equal(-1, driver.Get<ListBox>("firmwareListBox").SelectedIndex);
                 // No drive here is a board: the one drive Mono lists is taken after a warning.
                 driver.Files.Enqueue("/");
                 driver.Replies.Enqueue(DialogResult.Yes);
                 driver.Click("chooseOtherFrdmButton");
                 Assert.StartsWith("/", driver.Text("otherFrdmSelectedTextBox"));
+                driver.Files.Enqueue(Path.GetFullPath("SupportingFiles/FirmwareFiles/Binaries/K64F_Accel.bin"));
+                driver.Click("chooseOtherFirmButton");
+                Assert.Equal("K64F_Accel.bin", driver.Text("otherFirmSelectedTextBox"));
+                Assert.Equal(-1, driver.Get<ListBox>("firmwareListBox").SelectedIndex);
                 driver.Replies.Enqueue(DialogResult.Cancel);
                 driver.Click("programFrdmButton");
                 Assert.Contains("reprogram the " + driver.Text("otherFrdmSelectedTextBox") + " board with the K64F_Accel.bin firmware", driver.Messages.Last());
