@@ -146,10 +146,13 @@ namespace MeldaRio.Tests
 
         public void Dispose()
         {
-            Form.Close();
-            Pump(50);
+            if (!Form.IsDisposed)
+            {
+                Form.Close();
+                Pump(50);
+                Form.Dispose();
+            }
             dialogTimer.Dispose();
-            Form.Dispose();
         }
     }
 }
