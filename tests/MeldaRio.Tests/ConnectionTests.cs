@@ -1,6 +1,4 @@
 using System;
-using System.Diagnostics;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -60,21 +58,10 @@ namespace MeldaRio.Tests
         [Fact]
         public void StartsConnectedToThePortNamedOnTheCommandLine()
         {
-            string program = typeof(ConnectionTests).Assembly.Location;
-            ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + program + "\" COM3")
-            {
-                UseShellExecute = false,
-                RedirectStandardOutput = true,
-                WorkingDirectory = Path.GetDirectoryName(program)
-            };
-            using (Process process = Process.Start(start))
-            {
-                string output = process.StandardOutput.ReadToEnd();
-                process.WaitForExit();
-                Assert.StartsWith("2 . 1", output);
-                Assert.Contains("Device connected at COM3", output);
-                Assert.DoesNotContain("No compatible Devices found!", output);
-            }
+            string output = FormDriver.RunProgram("COM3");
+            Assert.StartsWith("2 . 1", output);
+            Assert.Contains("Device connected at COM3", output);
+            Assert.DoesNotContain("No compatible Devices found!", output);
         }
 
         [Fact]

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -93,6 +95,24 @@ namespace MeldaRio.Tests
                 Assert.True(DateTime.Now < end, "timed out waiting");
                 Application.DoEvents();
                 Thread.Sleep(5);
+            }
+        }
+
+        /// <summary>Runs this test program as its own process (see Program) and returns what it printed.</summary>
+        public static string RunProgram(string arguments)
+        {
+            string program = typeof(FormDriver).Assembly.Location;
+            ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + program + "\" " + arguments)
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                WorkingDirectory = Path.GetDirectoryName(program)
+            };
+            using (Process process = Process.Start(start))
+            {
+                string output = process.StandardOutput.ReadToEnd();
+                process.WaitForExit();
+                return output;
             }
         }
 

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -205,19 +204,7 @@ namespace MeldaRio.Tests
         [Fact]
         public void ExitClosesTheWindow()
         {
-            string program = typeof(LoggingTests).Assembly.Location;
-            ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + program + "\" exit")
-            {
-                UseShellExecute = false,
-                RedirectStandardOutput = true,
-                WorkingDirectory = Path.GetDirectoryName(program)
-            };
-            using (Process process = Process.Start(start))
-            {
-                string output = process.StandardOutput.ReadToEnd();
-                process.WaitForExit();
-                Assert.Contains("\nclosed\n", output);
-            }
+            Assert.Contains("\nclosed\n", FormDriver.RunProgram("exit"));
         }
     }
 }
