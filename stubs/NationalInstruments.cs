@@ -121,41 +121,34 @@ namespace NationalInstruments.UI.WindowsForms
         protected override void OnPaint(System.Windows.Forms.PaintEventArgs e)
         {
             base.OnPaint(e);
-            Rectangle area = new Rectangle(40, 5, Width - 45, Height - 25);
+            Rectangle area = new Rectangle(50, 5, Width - 55, Height - 25);
             if (area.Width < 2 || area.Height < 2)
             {
                 return;
             }
             e.Graphics.DrawRectangle(Pens.Gray, area);
-            foreach (ScatterPlot plot in Plots.All)
+            // Every plot of this program shares the graph's one pair of axes.
+            Dictionary<ScatterPlot, PointF[]> points = Plots.All.ToDictionary(p => p, p => p.Points());
+            PointF[] all = points.Values.SelectMany(p => p).ToArray();
+            Range x = (XAxes.FirstOrDefault() ?? new XAxis()).Visible(all.Select(p => (double)p.X));
+            Range y = (YAxes.FirstOrDefault() ?? new YAxis()).Visible(all.Select(p => (double)p.Y));
+            e.Graphics.DrawString(y.Maximum.ToString("G5"), Font, Brushes.White, 0, area.Top);
+            e.Graphics.DrawString(y.Minimum.ToString("G5"), Font, Brushes.White, 0, area.Bottom - Font.Height);
+            e.Graphics.DrawString(x.Minimum.ToString("G6"), Font, Brushes.White, area.Left, area.Bottom + 2);
+            string xMax = x.Maximum.ToString("G6");
+            e.Graphics.DrawString(xMax, Font, Brushes.White, area.Right - e.Graphics.MeasureString(xMax, Font).Width, area.Bottom + 2);
+            e.Graphics.SetClip(area);
+            foreach (KeyValuePair<ScatterPlot, PointF[]> plot in points.Where(p => p.Value.Length > 1))
             {
-                PointF[] points = plot.Points();
-                XAxis xAxis = plot.XAxis ?? XAxes.FirstOrDefault() ?? new XAxis();
-                YAxis yAxis = plot.YAxis ?? YAxes.FirstOrDefault() ?? new YAxis();
-                Range x = xAxis.Visible(points.Select(p => (double)p.X));
-                Range y = yAxis.Visible(points.Select(p => (double)p.Y));
-                if (plot == Plots.All.First())
-                {
-                    e.Graphics.DrawString(y.Maximum.ToString("G4"), Font, Brushes.White, 0, area.Top);
-                    e.Graphics.DrawString(y.Minimum.ToString("G4"), Font, Brushes.White, 0, area.Bottom - Font.Height);
-                    e.Graphics.DrawString(x.Minimum.ToString("G6"), Font, Brushes.White, area.Left, area.Bottom + 2);
-                    string xMax = x.Maximum.ToString("G6");
-                    e.Graphics.DrawString(xMax, Font, Brushes.White, area.Right - e.Graphics.MeasureString(xMax, Font).Width, area.Bottom + 2);
-                }
-                if (points.Length < 2)
-                {
-                    continue;
-                }
-                PointF[] scaled = points.Select(p => new PointF(
+                PointF[] scaled = plot.Value.Select(p => new PointF(
                     area.Left + (float)((p.X - x.Minimum) / (x.Maximum - x.Minimum) * area.Width),
                     area.Bottom - (float)((p.Y - y.Minimum) / (y.Maximum - y.Minimum) * area.Height))).ToArray();
-                using (Pen pen = new Pen(plot.LineColor.IsEmpty ? Color.White : plot.LineColor))
+                using (Pen pen = new Pen(plot.Key.LineColor.IsEmpty ? Color.White : plot.Key.LineColor))
                 {
-                    e.Graphics.SetClip(area);
                     e.Graphics.DrawLines(pen, scaled);
-                    e.Graphics.ResetClip();
                 }
             }
+            e.Graphics.ResetClip();
         }
     }
 }
