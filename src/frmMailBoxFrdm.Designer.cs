@@ -2110,8 +2110,8 @@ namespace MeldaRio
             // 
             // coreInfoTextBox
             // 
-            this.coreInfoTextBox.Dock = System.Windows.Forms.DockStyle.Fill;
             this.coreInfoTextBox.Multiline = true;
+            this.coreInfoTextBox.Dock = System.Windows.Forms.DockStyle.Fill;
             this.coreInfoTextBox.ReadOnly = true;
             this.coreInfoTextBox.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.coreInfoTextBox.Name = "coreInfoTextBox";
@@ -2140,8 +2140,8 @@ namespace MeldaRio
             // 
             // appInfoTextBox
             // 
-            this.appInfoTextBox.Dock = System.Windows.Forms.DockStyle.Fill;
             this.appInfoTextBox.Multiline = true;
+            this.appInfoTextBox.Dock = System.Windows.Forms.DockStyle.Fill;
             this.appInfoTextBox.ReadOnly = true;
             this.appInfoTextBox.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.appInfoTextBox.Name = "appInfoTextBox";
@@ -2153,6 +2153,7 @@ namespace MeldaRio
             this.tableLayoutPanel32.Controls.Add(this.tableLayoutPanel34, 0, 0);
             this.tableLayoutPanel32.Controls.Add(this.loggingTableLayoutPanel, 0, 1);
             this.tableLayoutPanel32.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel32.AutoScroll = true;
             this.tableLayoutPanel32.Name = "tableLayoutPanel32";
             this.tableLayoutPanel32.RowCount = 2;
             this.tableLayoutPanel32.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 80F));
@@ -2221,8 +2222,8 @@ namespace MeldaRio
             this.loggingTableLayoutPanel.Controls.Add(this.label30, 0, 0);
             this.loggingTableLayoutPanel.Controls.Add(this.label33, 1, 0);
             this.loggingTableLayoutPanel.Controls.Add(this.label25, 2, 0);
-            this.loggingTableLayoutPanel.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.loggingTableLayoutPanel.AutoScroll = true;
+            this.loggingTableLayoutPanel.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+            this.loggingTableLayoutPanel.AutoSize = true;
             this.loggingTableLayoutPanel.Name = "loggingTableLayoutPanel";
             this.loggingTableLayoutPanel.RowCount = 1;
             this.loggingTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));

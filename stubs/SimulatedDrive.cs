@@ -103,6 +103,8 @@ namespace MeldaRio.Stubs
                 byte[] line = Encoding.ASCII.GetBytes(disposed ? "" : Status() + "\r\n");
                 write(pipe, line, (IntPtr)line.Length);
                 close(pipe);
+                // Lets the reader see the end of the file before the next open.
+                Thread.Sleep(50);
             }
         }
 

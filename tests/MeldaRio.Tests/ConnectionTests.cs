@@ -61,6 +61,7 @@ namespace MeldaRio.Tests
             string output = FormDriver.RunProgram("COM3");
             Assert.StartsWith("2 . 1", output);
             Assert.Contains("Device connected at COM3", output);
+            Assert.Contains("Send enabled: True", output);
             Assert.DoesNotContain("No compatible Devices found!", output);
         }
 

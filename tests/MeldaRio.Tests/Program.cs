@@ -17,6 +17,7 @@ namespace MeldaRio.Tests
                 FormDriver.Pump(1500);
                 Console.WriteLine(driver.Text("lblISFVer"));
                 Console.WriteLine(driver.Text("rtbCmd"));
+                Console.WriteLine("Send enabled: " + driver.Get<System.Windows.Forms.Button>("btnMBWrite").Enabled);
                 if (Array.IndexOf(args, "exit") >= 0)
                 {
                     driver.Menu("exitToolStripMenuItem");
