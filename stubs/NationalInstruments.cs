@@ -92,8 +92,6 @@ namespace NationalInstruments.UI.WindowsForms
 
         public ScatterPlot this[int index] => plots[index];
 
-        public int Count => plots.Count;
-
         /// <summary>Adds the plot to the graph and returns its index.</summary>
         public int Add(ScatterPlot plot)
         {
