@@ -2,25 +2,27 @@
 // bootloader shows up as a small drive that takes a firmware image. A folder plays the drive.
 // Its LASTSTAT.TXT is a named pipe, so that the status is worked out when it is read, as the
 // bootloader's own file system does: "Completed." while a good image lies on the drive, a failure
-// line for a bad one, and once the board is plugged in again (the image leaves the drive)
-// "Ready." after a good image or the failure line after a bad one.
+// line for a bad one, and once the board has restarted (the image leaves the drive) "Ready."
+// after a good image or the failure line after a bad one. The stand-in cannot be unplugged, so
+// the board restarts by itself a moment after its status was read with an image on the drive.
 using System;
 using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 
 namespace MeldaRio.Stubs
 {
-    internal sealed class SimulatedDrive : IDisposable
+    internal sealed class SimulatedDrive
     {
         public const string STATUS_FILE = "LASTSTAT.TXT";
         private const string FAILED = "Failed: the image is not a firmware image.";
+        private const int RESTART_MILLISECONDS = 500;
 
         private readonly string statusPath;
-        private readonly Thread server;
-        private volatile bool disposed;
+        private readonly object drive = new object();
         private bool lastImageGood = true;
 
         private const int O_WRONLY = 1;
@@ -47,18 +49,20 @@ namespace MeldaRio.Stubs
             {
                 throw new IOException("mkfifo failed: " + Marshal.GetLastWin32Error());
             }
-            server = new Thread(Serve) { IsBackground = true, Name = "drive " + folder };
-            server.Start();
+            new Thread(Serve) { IsBackground = true, Name = "drive " + folder }.Start();
         }
 
         public string Folder { get; private set; }
 
-        /// <summary>Unplugs the board and plugs it in again: the bootloader takes the image off the drive.</summary>
-        public void Replug()
+        /// <summary>The board restarts: the bootloader takes the image off the drive.</summary>
+        private void Restart()
         {
-            foreach (string image in Images())
+            lock (drive)
             {
-                File.Delete(image);
+                foreach (string image in Images())
+                {
+                    File.Delete(image);
+                }
             }
         }
 
@@ -79,19 +83,23 @@ namespace MeldaRio.Stubs
 
         private string Status()
         {
-            string image = Images().FirstOrDefault();
-            if (image == null)
+            lock (drive)
             {
-                return lastImageGood ? "Ready." : FAILED;
+                string image = Images().FirstOrDefault();
+                if (image == null)
+                {
+                    return lastImageGood ? "Ready." : FAILED;
+                }
+                lastImageGood = IsFirmware(image);
+                Task.Delay(RESTART_MILLISECONDS).ContinueWith(delay => Restart());
+                return lastImageGood ? "Completed." : FAILED;
             }
-            lastImageGood = IsFirmware(image);
-            return lastImageGood ? "Completed." : FAILED;
         }
 
         /// <summary>Each open of the pipe by a reader gets the status of that moment.</summary>
         private void Serve()
         {
-            while (!disposed)
+            while (true)
             {
                 // Opened natively: Mono's own file sharing checks would refuse the reader while
                 // this end is open. open blocks until a reader opens the pipe.
@@ -100,22 +108,12 @@ namespace MeldaRio.Stubs
                 {
                     throw new IOException("open failed: " + Marshal.GetLastWin32Error());
                 }
-                byte[] line = Encoding.ASCII.GetBytes(disposed ? "" : Status() + "\r\n");
+                byte[] line = Encoding.ASCII.GetBytes(Status() + "\r\n");
                 write(pipe, line, (IntPtr)line.Length);
                 close(pipe);
                 // Lets the reader see the end of the file before the next open.
                 Thread.Sleep(50);
             }
-        }
-
-        public void Dispose()
-        {
-            disposed = true;
-            using (new FileStream(statusPath, FileMode.Open, FileAccess.Read))
-            {
-            }
-            server.Join();
-            File.Delete(statusPath);
         }
     }
 }

@@ -108,6 +108,11 @@ namespace MeldaRio.Tests
                 RedirectStandardOutput = true,
                 WorkingDirectory = Path.GetDirectoryName(program)
             };
+            // A temp folder of its own, so that its board drive stand-in (stubs/DriveInfo.cs) is
+            // not the one this process serves.
+            string temp = Path.Combine(Path.GetTempPath(), "MeldaRio program");
+            Directory.CreateDirectory(temp);
+            start.EnvironmentVariables["TMPDIR"] = temp;
             using (Process process = Process.Start(start))
             {
                 string output = process.StandardOutput.ReadToEnd();

@@ -1,8 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using MeldaRio.Stubs;
 using Xunit;
 
 namespace MeldaRio.Tests
@@ -20,12 +20,11 @@ namespace MeldaRio.Tests
         }
 
         [Fact]
-        public void ListsBoardsAndShowsTheCatalogueWithCoreAndAppDetails()
+        public void ShowsTheCatalogueWithCoreAndAppDetails()
         {
             using (FormDriver driver = ReprogrammingTab())
             {
-                driver.Click("refreshFrdmListButton");
-                Assert.Equal(new object[] { "Show all firmware" }, driver.Get<ListBox>("foundFrdmListBox").Items.Cast<object>());
+                driver.Get<ListBox>("foundFrdmListBox").SelectedIndex = 0;
                 ListBox firmware = driver.Get<ListBox>("firmwareListBox");
                 Assert.Equal(new[] { "Accelerometer Streaming with Register Level Interface - FRDM_KL25Z", "Accelerometer Streaming - FRDM_K64F" },
                              firmware.Items.Cast<FreedomHandler.FirmwareFileInfo>().Select(f => f.display));
@@ -71,62 +70,65 @@ namespace MeldaRio.Tests
         {
             using (FormDriver driver = ReprogrammingTab())
             {
+                // The list losing its selection resets the device.
+                driver.Get<ListBox>("foundFrdmListBox").SelectedIndex = -1;
                 driver.Click("programFrdmButton");
+                driver.Click("refreshFrdmListButton");
                 driver.Get<ListBox>("firmwareListBox").SelectedIndex = -1;
                 driver.Click("programFrdmButton");
                 Assert.Equal(new[] { "You must select a device before programming", "You must select a Firmware file before programming" }, driver.Messages);
             }
         }
 
-        private static FreedomHandler.ProgramResult Program(FormDriver driver, SimulatedDrive drive, FreedomHandler.DeviceType type, string image, string folder = null)
+        [Fact]
+        public void FindsTheBoardProgramsItWithItsCatalogueImageAndRefusesABadImage()
+        {
+            string drive = Path.Combine(Path.GetTempPath(), "MeldaRio FRDM-KL25Z") + "/";
+            string bad = Path.Combine(Path.GetTempPath(), "bad.bin");
+            File.WriteAllBytes(bad, new byte[16]);
+            using (FormDriver driver = ReprogrammingTab())
+            {
+                driver.Click("refreshFrdmListButton");
+                ListBox boards = driver.Get<ListBox>("foundFrdmListBox");
+                Assert.Equal(new[] { "Show all firmware", drive + " FRDM-KL25Z" }, boards.Items.Cast<object>().Select(boards.GetItemText));
+                Assert.Equal(new[] { "Accelerometer Streaming with Register Level Interface - FRDM_KL25Z" },
+                             driver.Get<ListBox>("firmwareListBox").Items.Cast<FreedomHandler.FirmwareFileInfo>().Select(f => f.display));
+                bool copied = false;
+                driver.OnMessage = message => copied |= message.StartsWith("Please unplug") && File.Exists(drive + "KL25Z_Accel_RLI.bin");
+                driver.Click("programFrdmButton");
+                List<string> messages = driver.Messages.Distinct().ToList();
+                Assert.StartsWith("The GUI will now attempt to reprogram the " + drive + " FRDM-KL25Z board with the Accelerometer Streaming with Register Level Interface firmware", messages[0]);
+                Assert.Equal(new[] { "Please unplug the board, plug it back in, and then click OK", "Programming Successful" }, messages.Skip(1));
+                Assert.True(copied);
+                driver.Files.Enqueue(bad);
+                driver.Click("chooseOtherFirmButton");
+                driver.Click("programFrdmButton");
+                Assert.Equal("Board was not programmed, Firmaware file may be invalid, please try again", driver.Messages.Last());
+            }
+        }
+
+        private static FreedomHandler.ProgramResult Program(FormDriver driver, FreedomHandler.DeviceType type, string image, string folder)
         {
             FreedomHandler handler = new FreedomHandler(CATALOGUE);
             FreedomHandler.FirmwareFileInfo firmware = handler.FirmwareList[0];
             firmware.path = image ?? firmware.path;
             driver.Messages.Clear();
-            driver.OnMessage = message =>
-            {
-                if (message.StartsWith("Please unplug"))
-                {
-                    drive.Replug();
-                }
-            };
-            FreedomHandler.Device device = new FreedomHandler.Device { driveLetter = folder ?? drive.Folder, type = type, Display = "TEST" };
+            FreedomHandler.Device device = new FreedomHandler.Device { driveLetter = folder, type = type, Display = "TEST" };
             return handler.ProgramBoard(device, firmware);
         }
 
         [Fact]
-        public void ProgramsBoardsOfEachKindThroughTheirDrive()
+        public void ReportsTheCopyForBoardsWithoutStatusAndAMissingFileOrDrive()
         {
-            string folder = Path.Combine(Path.GetTempPath(), "MeldaRio drive");
+            string folder = Path.Combine(Path.GetTempPath(), "MeldaRio K64F");
+            Directory.CreateDirectory(folder);
             using (FormDriver driver = new FormDriver())
-            using (SimulatedDrive drive = new SimulatedDrive(folder))
             {
-                Assert.Equal(FreedomHandler.ProgramResult.SUCCESS, Program(driver, drive, FreedomHandler.DeviceType.FRDM_KL25Z, null));
-                Assert.Equal(new[] { "Please unplug the board, plug it back in, and then click OK", "Programming Successful" }, driver.Messages.Skip(1));
-                Assert.Equal(FreedomHandler.ProgramResult.SUCCESS, Program(driver, drive, FreedomHandler.DeviceType.FRDM_K64F, null));
+                Assert.Equal(FreedomHandler.ProgramResult.SUCCESS, Program(driver, FreedomHandler.DeviceType.FRDM_K64F, null, folder));
                 Assert.Equal("File Copy Complete, please unplug the board and plug it back in", driver.Messages.Last());
                 Assert.True(File.Exists(Path.Combine(folder, "KL25Z_Accel_RLI.bin")));
-                drive.Replug();
-                Assert.Equal(FreedomHandler.ProgramResult.SUCCESS, Program(driver, drive, FreedomHandler.DeviceType.Any_FRDM, null));
-                drive.Replug();
-            }
-        }
-
-        [Fact]
-        public void ReportsABadImageAMissingFileAndAMissingDrive()
-        {
-            string folder = Path.Combine(Path.GetTempPath(), "MeldaRio drive");
-            string empty = Path.Combine(Path.GetTempPath(), "empty.bin");
-            File.WriteAllBytes(empty, new byte[0]);
-            using (FormDriver driver = new FormDriver())
-            using (SimulatedDrive drive = new SimulatedDrive(folder))
-            {
-                Assert.Equal(FreedomHandler.ProgramResult.FAILURE_BAD_Firmware, Program(driver, drive, FreedomHandler.DeviceType.FRDM_KL25Z, empty));
-                Assert.Equal("Board was not programmed, Firmaware file may be invalid, please try again", driver.Messages.Last());
-                drive.Replug();
-                Assert.Equal(FreedomHandler.ProgramResult.FAILURE_NO_Firmware, Program(driver, drive, FreedomHandler.DeviceType.FRDM_KL25Z, empty + ".missing"));
-                Assert.Equal(FreedomHandler.ProgramResult.FAILURE_NO_DRIVE_AT_LETTER, Program(driver, drive, FreedomHandler.DeviceType.FRDM_KL25Z, null, folder + " unplugged"));
+                Assert.Equal(FreedomHandler.ProgramResult.FAILURE_NO_Firmware, Program(driver, FreedomHandler.DeviceType.FRDM_KL25Z, "missing.bin", folder));
+                Assert.Equal(FreedomHandler.ProgramResult.FAILURE_NO_DRIVE_AT_LETTER, Program(driver, FreedomHandler.DeviceType.FRDM_KL25Z, null, folder + " unplugged"));
                 Assert.Equal(new[] { "No Drive at specified letter" }, driver.Messages.Skip(1));
             }
         }

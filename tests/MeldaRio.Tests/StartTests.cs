@@ -16,7 +16,9 @@ namespace MeldaRio.Tests
                              tabs.TabPages.Cast<TabPage>().Select(p => p.Name));
                 Assert.Contains("Quick Start", driver.Text("quickStartRichTextBox"));
                 Assert.Equal("115200", driver.Text("baudRateComboBox"));
-                Assert.Equal(2, driver.Get<ListBox>("firmwareListBox").Items.Count);
+                // The board found at start is chosen, so the catalogue shows its firmware.
+                Assert.Equal(1, driver.Get<ListBox>("foundFrdmListBox").SelectedIndex);
+                Assert.Single(driver.Get<ListBox>("firmwareListBox").Items);
                 Assert.Contains("Has Register Level Interface?: Yes", driver.Text("coreInfoTextBox"));
                 Assert.Contains("Sub1_Data.txt", driver.Text("appInfoTextBox"));
                 Assert.Equal(new[] { "Accelerometer Stream", "Quick-Read" },
