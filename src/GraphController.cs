@@ -72,9 +72,8 @@ namespace MeldaRio
                 if (result == DialogResult.OK)
                 {
                     xmlD.Load(openFD.FileName);
-                    // This removes "\" plus the file name from the full path, leaving the folder.
-                    // That folder becomes the starting point for the next dialog.
-                    specificationPath = openFD.FileName.Replace(@"\" + openFD.SafeFileName, "");
+                    // The file's folder becomes the starting point for the next dialog.
+                    specificationPath = Path.GetDirectoryName(openFD.FileName);
                     openFD.Dispose();
                 }
                 else 
@@ -227,9 +226,8 @@ namespace MeldaRio
             {
                 XmlDocument xmlD = buildGraphSpecXML();
                 xmlD.Save(saveFD.FileName);
-                // This strips the last path segment to remember the folder, the same as the load
-                // path.
-                specificationPath = saveFD.FileName.Replace(@"\" + saveFD.FileName.Split('\\')[saveFD.FileName.Split('\\').Count() - 1], "");
+                // The file's folder is remembered, the same as the load path.
+                specificationPath = Path.GetDirectoryName(saveFD.FileName);
             }
 
             saveFD.Dispose();

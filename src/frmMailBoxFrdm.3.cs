@@ -44,8 +44,6 @@ namespace MeldaRio
             {
                 if ((serialPort1.IsOpen) && (serialPort1.BytesToRead > 0))
                 {
-                    Application.DoEvents();
-
                     // One byte is consumed on every pass, whatever the parser state, so a byte
                     // read in one state is never seen again in another.
                     byte currentChar = (byte)serialPort1.ReadByte();
@@ -1053,9 +1051,8 @@ namespace MeldaRio
                         autoIncreCheck.Checked = true;
                     }
 
-                    // Saves the chosen file's folder as the next starting directory by removing
-                    // its file name from the full path.
-                    commandFolderPath = openCmdFileDialog.FileName.Replace("\\" + openCmdFileDialog.SafeFileName, "");
+                    // Saves the chosen file's folder as the next starting directory.
+                    commandFolderPath = Path.GetDirectoryName(openCmdFileDialog.FileName);
                 }
                 catch
                 {

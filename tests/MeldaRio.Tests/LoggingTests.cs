@@ -152,21 +152,28 @@ namespace MeldaRio.Tests
             {
                 using (FormDriver driver = new FormDriver())
                 {
+                    ConnectionTests.Connect(driver);
                     driver.Menu("disabledToolStripMenuItem");
                     Assert.False(Tooltip(driver).Active);
                     driver.Menu("longToolStripMenuItem");
                     Assert.Equal(32000, Tooltip(driver).AutoPopDelay);
                     driver.Menu("shortToolStripMenuItem");
                     ChangeFolder(driver, folder);
+                    driver.Tab("cmdIntTab");
+                    string commandList = Path.Combine(folder, "commands.txt");
+                    File.Copy("SupportingFiles/CommandListFiles/Sub1_Data.txt", commandList);
+                    driver.Files.Enqueue(commandList);
+                    driver.Click("batchFile");
                 }
                 Assert.Contains("<Setting Name=\"TooltipDuration\">1</Setting>", File.ReadAllText(SETTINGS));
+                Assert.Contains("<Setting Name=\"CommandListPath\">" + folder + "</Setting>", File.ReadAllText(SETTINGS));
                 using (FormDriver driver = new FormDriver())
                 {
                     Assert.True(Tooltip(driver).Active);
                     Assert.Equal(2000, Tooltip(driver).AutoPopDelay);
                     Assert.Equal(folder, driver.Text("loggingFolderNameBox"));
                 }
-                Directory.Delete(folder);
+                Directory.Delete(folder, true);
                 using (FormDriver driver = new FormDriver())
                 {
                     Assert.Equal(Path.Combine(Application.StartupPath, "SupportingFiles/Logging"), driver.Text("loggingFolderNameBox"));
