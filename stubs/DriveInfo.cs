@@ -12,8 +12,12 @@ namespace System.IO
     public sealed class DriveInfo
     {
         private const string LABEL = "FRDM-KL25Z";
-        private static readonly object starting = new object();
-        private static SimulatedDrive board;
+        private static readonly SimulatedDrive board = new SimulatedDrive(Path.Combine(Path.GetTempPath(), "MeldaRio " + LABEL));
+
+        // Without beforefieldinit the drive starts at the first use of the class, not before.
+        static DriveInfo()
+        {
+        }
 
         public string Name { get; private set; }
 
@@ -34,13 +38,6 @@ namespace System.IO
 
         public static DriveInfo[] GetDrives()
         {
-            lock (starting)
-            {
-                if (board == null)
-                {
-                    board = new SimulatedDrive(Path.Combine(Path.GetTempPath(), "MeldaRio " + LABEL));
-                }
-            }
             // Like a drive's root ("E:\"), the name ends with a separator.
             return new[] { new DriveInfo { Name = board.Folder + Path.DirectorySeparatorChar } };
         }

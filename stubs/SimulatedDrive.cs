@@ -17,7 +17,7 @@ namespace MeldaRio.Stubs
 {
     internal sealed class SimulatedDrive
     {
-        public const string STATUS_FILE = "LASTSTAT.TXT";
+        private const string STATUS_FILE = "LASTSTAT.TXT";
         private const string FAILED = "Failed: the image is not a firmware image.";
         private const int RESTART_MILLISECONDS = 500;
 
