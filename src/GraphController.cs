@@ -42,11 +42,12 @@ namespace MeldaRio
             XmlDocument xmlD = new XmlDocument();
             if (loadDefault)
             {
-                // The relative path resolves against the current working directory, not the
-                // application folder used for specificationPath.
-                if (File.Exists(@"SupportingFiles/GraphSpecXMLs/DefaultGraphSpec.xml"))
+                // The default file is found in the program's own folder, whatever the current
+                // working directory is.
+                string defaultSpec = Path.Combine(Path.GetDirectoryName(typeof(GraphController).Assembly.Location), @"SupportingFiles/GraphSpecXMLs/DefaultGraphSpec.xml");
+                if (File.Exists(defaultSpec))
                 {
-                    xmlD.Load(@"SupportingFiles/GraphSpecXMLs/DefaultGraphSpec.xml");
+                    xmlD.Load(defaultSpec);
                 }
                 else
                 {
@@ -71,10 +72,17 @@ namespace MeldaRio
 
                 if (result == DialogResult.OK)
                 {
-                    xmlD.Load(openFD.FileName);
-                    // The file's folder becomes the starting point for the next dialog.
-                    specificationPath = Path.GetDirectoryName(openFD.FileName);
-                    openFD.Dispose();
+                    // The dialog is released even when Load throws on a malformed file.
+                    try
+                    {
+                        xmlD.Load(openFD.FileName);
+                        // The file's folder becomes the starting point for the next dialog.
+                        specificationPath = Path.GetDirectoryName(openFD.FileName);
+                    }
+                    finally
+                    {
+                        openFD.Dispose();
+                    }
                 }
                 else 
                 {
@@ -83,10 +91,8 @@ namespace MeldaRio
                 }
             }
 
-            // The document's first child is taken to be the XML declaration, so the root "Graphs"
-            // element is read from index 1. A file without a declaration would put the root at
-            // index 0.
-            XmlNode xmlGraphSpec = xmlD.ChildNodes[1];
+            // The root "Graphs" element, whether or not the file starts with an XML declaration.
+            XmlNode xmlGraphSpec = xmlD.DocumentElement;
             graphs = new List<GraphContainer>();
             foreach (XmlNode subNode in xmlGraphSpec)
             {
@@ -465,7 +471,7 @@ namespace MeldaRio
                                         // Shifting the signed int right is arithmetic, so the top
                                         // bit is copied down and a negative field stays negative.
                                         engValue >>= (32 - pC.bitsOfData);   //We moved it left by the extra bits, and need to take that into account to make a sign aware value
-                                        plotVal = engValue / Math.Pow((double)2, (double)(pC.bitsOfData - pC.integerBits + 1));
+                                        plotVal = engValue / Math.Pow((double)2, (double)(pC.bitsOfData - pC.integerBits));
                                     }
                                     else
                                     {

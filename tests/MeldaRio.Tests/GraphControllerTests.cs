@@ -58,5 +58,16 @@ namespace MeldaRio.Tests
             Assert.Equal(new double[] { 6, 1 }, values["without," + alone.index]);
             Assert.Empty(controller.getPlotValues(new List<byte> { 0x01, 0x2D, 0x00, 0x06 }, 8));
         }
+
+        [Fact]
+        public void ASignedEngineeringFixedStreamContainerSuppliesTheSameValueAsAPlot()
+        {
+            GraphController controller = new GraphController();
+            PlotContainer time = Plot(new[] { 1, 2, 3, 4 }, 32, Units.ENGFIXED, integerBits: 8, signed: true, container: true);
+            PlotContainer y = Plot(new[] { 5 }, 8, Units.COUNTS);
+            controller.graphs.Add(new GraphContainer("g") { plots = new List<PlotContainer> { time, y } });
+            controller.rebuildGraphs();
+            Assert.Equal(-1.5, controller.getPlotValues(new List<byte> { 0x00, 0x00, 0x80, 0xFE, 0x01 }, 7)["g," + y.index][1]);
+        }
     }
 }
