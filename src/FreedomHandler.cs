@@ -180,9 +180,8 @@ namespace MeldaRio
             firmwareXMLdoc.Load(pathToFirmwareXML);
 
        
-            // ChildNodes[1] assumes the first child is the XML declaration and the second is the
-            // root element; without a declaration this picks the wrong node or none.
-            foreach (XmlNode firmwareFileNode in firmwareXMLdoc.ChildNodes[1])
+            // The root element's children, whether or not the file starts with an XML declaration.
+            foreach (XmlNode firmwareFileNode in firmwareXMLdoc.DocumentElement)
             {
 
                 FirmwareFileInfo firmwareFileInfo = new FirmwareFileInfo();
@@ -204,22 +203,21 @@ namespace MeldaRio
                             firmwareFileInfo.path = node.InnerText.Trim();
                             break;
                         case "RequiredDevice":
-                            // An unknown name makes TryGetValue write default(DeviceType), which
-                            // is FRDM_KL25Z, not Any_FRDM; the same holds for the other
-                            // TryGetValue lookups, each falling to its enum's first member.
-                            deviceTypeNameDict.TryGetValue(node.InnerText.Trim(), out firmwareFileInfo.requiredDevice);  
+                            // An unknown name keeps the default, Any_FRDM; the other lookups
+                            // below likewise keep UNKNOWN or None.
+                            firmwareFileInfo.requiredDevice = deviceTypeNameDict.TryGetValue(node.InnerText.Trim(), out DeviceType requiredDevice) ? requiredDevice : firmwareFileInfo.requiredDevice;
                             break;
                         case "SensorCommunicationChannel":
                             firmwareFileInfo.firmwareProcExpInfo.sensorCommunicationChannel = node.InnerText.Trim();
                             break;
                         case "SensorCommunicationType":
-                            comTypeNameDict.TryGetValue(node.InnerText.Trim(), out firmwareFileInfo.firmwareProcExpInfo.sensorCommunicationType);
+                            firmwareFileInfo.firmwareProcExpInfo.sensorCommunicationType = comTypeNameDict.TryGetValue(node.InnerText.Trim(), out ComType sensorComType) ? sensorComType : firmwareFileInfo.firmwareProcExpInfo.sensorCommunicationType;
                             break;
                         case "HostCommunicationChannel":
                             firmwareFileInfo.firmwareProcExpInfo.hostCommunicationChannel = node.InnerText.Trim();
                             break;
                         case "HostCommunicationType":
-                            comTypeNameDict.TryGetValue(node.InnerText.Trim(), out firmwareFileInfo.firmwareProcExpInfo.hostCommunicationType);
+                            firmwareFileInfo.firmwareProcExpInfo.hostCommunicationType = comTypeNameDict.TryGetValue(node.InnerText.Trim(), out ComType hostComType) ? hostComType : firmwareFileInfo.firmwareProcExpInfo.hostCommunicationType;
                             break;
                         case "HostCommunicationBaudRate":
                                        // int.Parse throws on empty or non-numeric text, which
@@ -285,13 +283,13 @@ namespace MeldaRio
                                                             sensorInfo.pollingRate = int.Parse(subscriptionDetails.InnerText.Trim());
                                                             break;
                                                         case "SensorDataType":
-                                                            sensorDataTypeNameDict.TryGetValue(subscriptionDetails.InnerText.Trim(), out sensorInfo.dataType);
+                                                            sensorInfo.dataType = sensorDataTypeNameDict.TryGetValue(subscriptionDetails.InnerText.Trim(), out SensorDataType dataType) ? dataType : sensorInfo.dataType;
                                                             break;
                                                         case "SensorDataFormat":
-                                                            sensorDataFormatNameDict.TryGetValue(subscriptionDetails.InnerText.Trim(), out sensorInfo.dataFormat);
+                                                            sensorInfo.dataFormat = sensorDataFormatNameDict.TryGetValue(subscriptionDetails.InnerText.Trim(), out SensorDataFormat dataFormat) ? dataFormat : sensorInfo.dataFormat;
                                                             break;
                                                         case "SensorType":
-                                                            sensorTypeNameDict.TryGetValue(subscriptionDetails.InnerText.Trim(), out sensorInfo.type);
+                                                            sensorInfo.type = sensorTypeNameDict.TryGetValue(subscriptionDetails.InnerText.Trim(), out SensorType sensorType) ? sensorType : sensorInfo.type;
                                                             break;
                                                     }
                                                 }
@@ -407,20 +405,22 @@ namespace MeldaRio
                                 if (File.Exists(Path.Combine(selectedDevice.driveLetter, "LASTSTAT.TXT")))
                                 {
                                     //Right after the copy the status file should read "Completed.", anything else means the file was rejected
-                                    StreamReader reader = new StreamReader( Path.Combine( selectedDevice.driveLetter, "LASTSTAT.TXT"));
-                                    // ReadLine returns null on an empty file, so Trim throws and
-                                    // the catch below reports FAILURE_UNKNOWN.
-                                    string ReaderReturn = reader.ReadLine().Trim();
-
-                                    if (ReaderReturn != "Completed.")
+                                    using (StreamReader reader = new StreamReader( Path.Combine( selectedDevice.driveLetter, "LASTSTAT.TXT")))
                                     {
+                                        // ReadLine returns null on an empty file, so Trim throws and
+                                        // the catch below reports FAILURE_UNKNOWN.
+                                        string ReaderReturn = reader.ReadLine().Trim();
+
+                                        if (ReaderReturn != "Completed.")
+                                        {
+                                            reader.Close();
+                                            MessageBox.Show("Board was not programmed, Firmaware file may be invalid, please try again");
+                                            reader.Dispose();
+                                            return FreedomHandler.ProgramResult.FAILURE_BAD_Firmware;
+                                        }
                                         reader.Close();
-                                        MessageBox.Show("Board was not programmed, Firmaware file may be invalid, please try again");
                                         reader.Dispose();
-                                        return FreedomHandler.ProgramResult.FAILURE_BAD_Firmware;
                                     }
-                                    reader.Close();
-                                    reader.Dispose();
                                 }
 
                                 //Prompt with a message box until the firmware file is removed from the drive
@@ -436,21 +436,23 @@ namespace MeldaRio
                                 // restart.
                                 if (File.Exists(Path.Combine(selectedDevice.driveLetter, "LASTSTAT.TXT")))
                                 {
-                                    StreamReader reader = new StreamReader(Path.Combine(selectedDevice.driveLetter, "LASTSTAT.TXT"));
-                                    string ReaderReturn = reader.ReadLine().Trim();
-
-                                    //This time an unexpected return value indicates an error while trying to reprogram the board.
-                                    if (ReaderReturn != "Ready.")
+                                    using (StreamReader reader = new StreamReader(Path.Combine(selectedDevice.driveLetter, "LASTSTAT.TXT")))
                                     {
+                                        string ReaderReturn = reader.ReadLine().Trim();
+
+                                        //This time an unexpected return value indicates an error while trying to reprogram the board.
+                                        if (ReaderReturn != "Ready.")
+                                        {
+                                            reader.Close();
+                                            MessageBox.Show("Firmware programming has failed, board not ready");
+                                            reader.Dispose();
+                                            return FreedomHandler.ProgramResult.FAILURE_UNKNOWN;
+                                        }
                                         reader.Close();
-                                        MessageBox.Show("Firmware programming has failed, board not ready");
+                                        MessageBox.Show("Programming Successful");
                                         reader.Dispose();
-                                        return FreedomHandler.ProgramResult.FAILURE_UNKNOWN;
+                                        return FreedomHandler.ProgramResult.SUCCESS;
                                     }
-                                    reader.Close();
-                                    MessageBox.Show("Programming Successful");
-                                    reader.Dispose();
-                                    return FreedomHandler.ProgramResult.SUCCESS;
 
                                 }
                                 else
@@ -498,7 +500,7 @@ namespace MeldaRio
             catch(Exception ex) //if a random exception occurs...
             {
                 // Failed copies and file access errors on the drive end here; the readers opened
-                // above are not disposed on this path.
+                // above are closed by their using blocks.
                 MessageBox.Show(ex.Message);
                 return FreedomHandler.ProgramResult.FAILURE_UNKNOWN;
             }
