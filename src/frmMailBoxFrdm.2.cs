@@ -25,6 +25,8 @@ namespace MeldaRio
 
         private OpenFileDialog openFileDialog1 = new OpenFileDialog();
         private string currentTab = "portTab";
+        // The program's own folder, which holds SupportingFiles whatever the current folder is.
+        private static readonly string programFolder = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
         private string commandFolderPath = Path.Combine(Application.StartupPath, @"SupportingFiles/CommandListFiles");
         private string firmwareFolderPath = Path.Combine(Application.StartupPath, @"SupportingFiles/FirmwareFiles/Binaries");
         private readonly byte[] RESPONSE_VERSION_REQUEST = { 0x00, 0x58, 0xF1, 0x2C, 0x00, 0x80, 0xF1, 0x91, 0x27, 0x00, 0x50, 0x00, 0x00, 0x00, 0x00, 0x7E };
@@ -108,21 +110,19 @@ namespace MeldaRio
             //this loads values from an xml file, this value is 'global' loaded once at launch
             XmlDocument doc = new XmlDocument();
             doc.XmlResolver = null;
-            // The settings path is relative, so it resolves against the current directory, not the
-            // startup folder.
-            if (!File.Exists(@"SupportingFiles/Settings.xml"))
+            if (!File.Exists(Path.Combine(programFolder, @"SupportingFiles/Settings.xml")))
             {
                 //just make the file
                 XmlDocument tDoc = new XmlDocument();
                 tDoc.AppendChild(tDoc.CreateXmlDeclaration("1.0", "utf-8", "no"));
                 tDoc.AppendChild(tDoc.CreateElement("KIT_SETTINGS"));
-                tDoc.Save(@"SupportingFiles/Settings.xml");
+                tDoc.Save(Path.Combine(programFolder, @"SupportingFiles/Settings.xml"));
             }
-            doc.Load(@"SupportingFiles/Settings.xml");
+            doc.Load(Path.Combine(programFolder, @"SupportingFiles/Settings.xml"));
 
-            if (File.Exists(@"SupportingFiles/KIT Quick Start.rtf"))
+            if (File.Exists(Path.Combine(programFolder, @"SupportingFiles/KIT Quick Start.rtf")))
             {
-                quickStartRichTextBox.LoadFile(@"SupportingFiles/KIT Quick Start.rtf");
+                quickStartRichTextBox.LoadFile(Path.Combine(programFolder, @"SupportingFiles/KIT Quick Start.rtf"));
             }
             else
             {
@@ -273,13 +273,12 @@ namespace MeldaRio
         {
             XmlDocument doc = new XmlDocument();
             doc.XmlResolver = null;
-            if (!File.Exists(@"SupportingFiles/Settings.xml"))
+            if (!File.Exists(Path.Combine(programFolder, @"SupportingFiles/Settings.xml")))
             {
-                // File.Create returns an open stream that is never closed here, so the Load below
-                // can fail on a newly created file.
-                System.IO.File.Create(@"SupportingFiles/Settings.xml");
+                // A new file gets an empty settings root, so the Load below can read it.
+                System.IO.File.WriteAllText(Path.Combine(programFolder, @"SupportingFiles/Settings.xml"), "<KIT_SETTINGS />");
             }
-            doc.Load(@"SupportingFiles/Settings.xml");
+            doc.Load(Path.Combine(programFolder, @"SupportingFiles/Settings.xml"));
 
             XmlNode root = doc.SelectSingleNode("//KIT_SETTINGS");
             if (root == null)
@@ -391,7 +390,7 @@ namespace MeldaRio
                 root.AppendChild(tooltipChild);
             }
 
-            doc.Save(@"SupportingFiles/Settings.xml");
+            doc.Save(Path.Combine(programFolder, @"SupportingFiles/Settings.xml"));
         }
 
         #region updated communication Functions
@@ -426,8 +425,8 @@ namespace MeldaRio
             serialPort1.WriteTimeout = 1000;
             serialPort1.DataReceived += ISF_DataReceived_2_0_Burst;
 
-            // The firmware list path is relative, not taken from firmwareFolderPath.
-            freedomHandler = new FreedomHandler(@"SupportingFiles/FirmwareFiles/FirmwareFileList.xml");
+            // The firmware list is found in the program's folder, not taken from firmwareFolderPath.
+            freedomHandler = new FreedomHandler(Path.Combine(programFolder, @"SupportingFiles/FirmwareFiles/FirmwareFileList.xml"));
             firmwareListBox.DisplayMember = "display";
             foreach (FreedomHandler.FirmwareFileInfo file in freedomHandler.FirmwareList)
             {
@@ -663,12 +662,12 @@ namespace MeldaRio
                     case KNOWN_PROTOCOLS.COMMAND_INTERPRETER:
                         {
                             thisPacket.protocolName = "ISF Command Interpreter";
-                            // Returning here rather than breaking leaves any later packets in the
-                            // collection until the next Add raises the event again.
+                            // Breaking rather than returning goes on with any later packets in
+                            // the collection.
                             if (thisPacket.contents.Count < 2)
                             {
                                 //there is literally no chance this is a complete and complient packet.
-                                return;
+                                break;
                             }
 
                             #region variable spec
@@ -977,10 +976,14 @@ namespace MeldaRio
                         Dictionary<string, double[]> graphableValues = graphController.getPlotValues(dataHolder.data, dataHolder.StreamID);
 
                         // Points are queued for logging only while at least one item is logging
-                        // with graphLogStream set.
-                        if (loggableItems.Exists(l => l.currentlyLogging == true && l.graphLogStream == true))
+                        // with graphLogStream set. The list is read under the lock the UI thread
+                        // changes it with.
+                        lock (loggableItems)
                         {
-                            enqueueGraphPointsForLogging(graphableValues);
+                            if (loggableItems.Exists(l => l.currentlyLogging == true && l.graphLogStream == true))
+                            {
+                                enqueueGraphPointsForLogging(graphableValues);
+                            }
                         }
 
                         
@@ -1005,8 +1008,10 @@ namespace MeldaRio
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                // Reported as closeWriteStreams reports its failures.
+                Console.WriteLine(ex.Message);
                 steamDebouncing = false;
             }
             

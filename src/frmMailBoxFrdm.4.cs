@@ -132,6 +132,12 @@ namespace MeldaRio
                 {
                     graphPlotsListBox.SelectedIndex = prevScrollValue;
                 }
+                // A plot selected past the end of the list falls back to the first plot; with
+                // nothing selected the first stream is chosen.
+                else if (prevScrollValue != -1 && graphPlotsListBox.Items.Count > 0)
+                {
+                    graphPlotsListBox.SelectedIndex = 0;
+                }
                 else if (graphStreamsListBox.Items.Count > 0)
                 {
                     graphStreamsListBox.SelectedIndex = 0;
@@ -159,9 +165,14 @@ namespace MeldaRio
             {
                 thisStream = (PlotContainer)graphPlotsListBox.SelectedItem;
                 // A plot row is only a display copy; this swaps it for the stream container in the
-                // selected graph with the same streamID. Single throws if that graph has zero or
-                // several matching streams.
-                thisStream = ((GraphContainer)graphsBox.SelectedItem).plots.Single(p => p.streamID == thisStream.streamID && p.StreamContainer); 
+                // selected graph with the same streamID, the first if several share it. A plot
+                // whose stream is gone has no bytes to show, so the row is emptied.
+                thisStream = ((GraphContainer)graphsBox.SelectedItem).plots.FirstOrDefault(p => p.streamID == thisStream.streamID && p.StreamContainer); 
+                if (thisStream == null)
+                {
+                    byteIndicatorLayout.Controls.Clear();
+                    return;
+                }
             }
             else
             {
@@ -186,7 +197,7 @@ namespace MeldaRio
             byteIndicatorLayout.Controls.Clear();
 
             //generate the bounds of byte labels
-            byteIndicatorLayout.ColumnCount = colCounterMin + colCounterMax;
+            byteIndicatorLayout.ColumnCount = colCounterMax;
             byteIndicatorLayout.ColumnStyles.Clear();
 
             // Labels are numbered from 1 so that each name matches a byte index directly; byte 0

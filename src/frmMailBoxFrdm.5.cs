@@ -466,8 +466,9 @@ namespace MeldaRio
         private void clearOtherFrdmButton_Click(object sender, EventArgs e)
         {
             otherFrdmSelectedTextBox.Clear();
-            // When the list is not empty, going back to item 0 lets the list handler reset the
-            // selection; otherwise the device is reset to an empty one here.
+            // The device is reset here, as item 0 may already be selected and then raises no
+            // change; otherwise the list goes back to item 0.
+            selectedDevice = new FreedomHandler.Device();
             if (foundFrdmListBox.Items.Count > 0)
             {
                 foundFrdmListBox.SelectedIndex = 0;
@@ -834,12 +835,21 @@ namespace MeldaRio
                 //The check must either have been set checked or unchecked, in either case we need to do something
                 if (checkWhoSent.Checked == true)
                 {
+                    //allocate writer first: a missing folder or a locked file leaves the item off
+                    try
+                    {
+                        trueSender.fileStream = new StreamWriter(Path.Combine(loggingBaseFolderPath, trueSender.filename));
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show("Unable to create the log file: " + ex.Message);
+                        checkWhoSent.Checked = false;
+                        return;
+                    }
                     //disable changing name
                     trueSender.itemFileNameTextBox.ReadOnly = true;
                     //set logging enabled
                     trueSender.currentlyLogging = true;
-                    //allocate writer
-                    trueSender.fileStream = new StreamWriter(Path.Combine(loggingBaseFolderPath, trueSender.filename));
 
                     //Make sure logBgw is enabled
 
@@ -854,8 +864,13 @@ namespace MeldaRio
                 else
                 {
                     trueSender.itemFileNameTextBox.ReadOnly = false;
-                    trueSender.currentlyLogging = false;
-                    trueSender.fileStream.Close();
+                    // Under the lock logBgw writes with, so no line goes to a closed writer; an
+                    // item whose file could not be made has no writer to close.
+                    lock (loggableItems)
+                    {
+                        trueSender.currentlyLogging = false;
+                        trueSender.fileStream?.Close();
+                    }
 
                     // The worker is cancelled only after the last item has stopped logging.
                     if (loggableItems.FindAll(x => x.currentlyLogging == true).Count() == 0)

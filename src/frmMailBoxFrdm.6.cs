@@ -31,47 +31,54 @@ namespace MeldaRio
             //Housekeeping
             String timeAlteredString = DateTime.Now.ToLongTimeString().Replace(":", "-");
 
-            //Remove any graph Logging streams
-            foreach (LoggingItem iL in loggableItems.Where(x => x.graphLogStream)) {
-                // Old controls must leave the panel before the rows are reset, or they would stay
-                // in cells the new rows reuse.
-                loggingTableLayoutPanel.Controls.Remove(iL.itemFileNameTextBox);
-                loggingTableLayoutPanel.Controls.Remove(iL.itemLoggingToggle);
-                loggingTableLayoutPanel.Controls.Remove(iL.itemLabel);
+            // The list changes and writers close under the lock that logBgw and streamBgw read
+            // the list with.
+            lock (loggableItems) {
+                //Remove any graph Logging streams
+                foreach (LoggingItem iL in loggableItems.Where(x => x.graphLogStream)) {
+                    // Old controls must leave the panel before the rows are reset, or they would stay
+                    // in cells the new rows reuse.
+                    loggingTableLayoutPanel.Controls.Remove(iL.itemFileNameTextBox);
+                    loggingTableLayoutPanel.Controls.Remove(iL.itemLoggingToggle);
+                    loggingTableLayoutPanel.Controls.Remove(iL.itemLabel);
+                    iL.itemFileNameTextBox.Dispose();
+                    iL.itemLoggingToggle.Dispose();
+                    iL.itemLabel.Dispose();
 
-                iL.itemFileNameTextBox = new TextBox();
-                iL.itemLoggingToggle = new CheckBox();
-                iL.itemLabel = new Label();
+                    iL.itemFileNameTextBox = new TextBox();
+                    iL.itemLoggingToggle = new CheckBox();
+                    iL.itemLabel = new Label();
 
-                // An item that is logging holds an open file, so it is closed before the item is
-                // dropped from the list.
-                if (iL.currentlyLogging) {
-                    iL.fileStream.Close();
+                    // An item that is logging holds an open file, so it is closed before the item is
+                    // dropped from the list.
+                    if (iL.currentlyLogging) {
+                        iL.fileStream.Close();
+                    }
                 }
-            }
-            // Removal happens after the loop because the list cannot change while the Where query
-            // is enumerating it.
-            loggableItems.RemoveAll(x => x.graphLogStream);
+                // Removal happens after the loop because the list cannot change while the Where query
+                // is enumerating it.
+                loggableItems.RemoveAll(x => x.graphLogStream);
 
-            //reset TLP
-            loggingTableLayoutPanel.RowCount = 4;
-            // Row styles are cleared and rebuilt so the style count matches RowCount again.
-            loggingTableLayoutPanel.RowStyles.Clear();
-            for (int i = 0; i < 4; i++)
-                loggingTableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 30));
+                //reset TLP
+                loggingTableLayoutPanel.RowCount = 4;
+                // Row styles are cleared and rebuilt so the style count matches RowCount again.
+                loggingTableLayoutPanel.RowStyles.Clear();
+                for (int i = 0; i < 4; i++)
+                    loggingTableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 30));
 
-            //Add new graph streams
-            foreach (GraphContainer graph in graphController.graphs) {
-                // Every graph gets a fresh item that starts not logging, so a rebuild always stops
-                // graph logging until it is switched on again.
-                loggableItems.Add(new LoggingItem() {
-                    filename = timeAlteredString + " " + graph.name + ".csv",
-                    graphLogStream = true,
-                    itemName = graph.name,
-                    itemsToLog = new ConcurrentQueue<string>(),
-                    currentlyLogging = false,
-                    controlName = graph.name + "_Log"
-                });
+                //Add new graph streams
+                foreach (GraphContainer graph in graphController.graphs) {
+                    // Every graph gets a fresh item that starts not logging, so a rebuild always stops
+                    // graph logging until it is switched on again.
+                    loggableItems.Add(new LoggingItem() {
+                        filename = timeAlteredString + " " + graph.name + ".csv",
+                        graphLogStream = true,
+                        itemName = graph.name,
+                        itemsToLog = new ConcurrentQueue<string>(),
+                        currentlyLogging = false,
+                        controlName = graph.name + "_Log"
+                    });
+                }
             }
 
             //Add logging control for each item
@@ -169,9 +176,12 @@ namespace MeldaRio
             // writes at most one queued line per logging item.
             while (!logBgw.CancellationPending) {
                 string currentString;
-                foreach (LoggingItem lI in loggableItems.Where(x => x.currentlyLogging && !x.itemsToLog.IsEmpty)) {
-                    if (lI.itemsToLog.TryDequeue(out currentString))
-                        lI.fileStream.WriteLine(currentString);
+                // The UI thread changes the list and closes writers only under this lock.
+                lock (loggableItems) {
+                    foreach (LoggingItem lI in loggableItems.Where(x => x.currentlyLogging && !x.itemsToLog.IsEmpty)) {
+                        if (lI.itemsToLog.TryDequeue(out currentString))
+                            lI.fileStream.WriteLine(currentString);
+                    }
                 }
                 // Gives up the time slice between passes, because the loop never blocks while the
                 // queues are empty.

@@ -139,9 +139,10 @@ namespace MeldaRio.Tests
                 driver.Type("streamSelectBox", "3");
                 driver.Replies.Enqueue(DialogResult.No);
                 driver.Click("plotApplyButton");
-                // The byte indicator row finds no stream for the plot: its Single throws, as its comment says.
-                Assert.Throws<System.InvalidOperationException>(() => Select(driver, "graphPlotsListBox", 1));
+                // The byte indicator row finds no stream for the plot and shows no bytes.
+                Select(driver, "graphPlotsListBox", 1);
                 Assert.Equal("No Stream", driver.Text("streamSelectBox"));
+                Assert.Empty(driver.Get<TableLayoutPanel>("byteIndicatorLayout").Controls);
                 driver.Click("plotApplyButton");
                 Assert.Equal(new[] { "Please enter an integer value for the stream ID",
                                      "Stream ID has changed. Change child Plots to match new stream ID?",
@@ -227,6 +228,13 @@ namespace MeldaRio.Tests
                 Assert.Equal(Color.Red.ToArgb(), accel.plots[1].lineColor.ToArgb());
                 Assert.Equal(new[] { 3, 4 }, accel.plots[1].bytesUsed);
                 Assert.True(accel.plots[0].StreamContainer);
+                // A file without an XML declaration loads the same.
+                string bare = Path.Combine(Path.GetTempPath(), "MeldaRio bare spec test.xml");
+                File.WriteAllText(bare, File.ReadAllText(file).Substring(File.ReadAllText(file).IndexOf("<Graphs>")));
+                driver.Click("addGraphButton");
+                driver.Files.Enqueue(bare);
+                driver.Menu("loadSavedSpecToolStripMenuItem");
+                Assert.Equal(new[] { "Accel", "Quick-Read" }, Names(driver, "graphsBox"));
             }
         }
     }

@@ -85,6 +85,74 @@ namespace MeldaRio.Tests
         }
 
         [Fact]
+        public void LoggingGoesOnWhileTheGraphRowsAreRebuiltDuringAStream()
+        {
+            string folder = NewFolder();
+            string spec = Path.Combine(folder, "spec.xml");
+            try
+            {
+                using (FormDriver driver = StreamingTests.Streaming())
+                {
+                    driver.Files.Enqueue(spec);
+                    driver.Menu("saveToolStripMenuItem1");
+                    ChangeFolder(driver, folder);
+                    driver.Get<CheckBox>("CR_Log_CheckBox").Checked = true;
+                    for (int i = 0; i < 5; i++)
+                    {
+                        driver.Get<CheckBox>("Accelerometer Stream_Log_CheckBox").Checked = true;
+                        FormDriver.Pump(100);
+                        driver.Replies.Enqueue(DialogResult.Yes);
+                        driver.Files.Enqueue(spec);
+                        driver.Menu("loadSavedSpecToolStripMenuItem");
+                    }
+                    driver.Tab("cmdIntTab");
+                    driver.Click("btnMBWrite");
+                    FormDriver.Pump(300);
+                    driver.Get<CheckBox>("CR_Log_CheckBox").Checked = false;
+                }
+                Assert.Contains("-Writing To Device-", File.ReadAllText(Directory.GetFiles(folder, "* Commmand_Box_Log.csv").Single()));
+            }
+            finally
+            {
+                File.Delete(SETTINGS);
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
+        public void AMissingFolderIsReportedAndTheItemStaysOff()
+        {
+            string folder = NewFolder();
+            try
+            {
+                using (FormDriver driver = new FormDriver())
+                {
+                    ChangeFolder(driver, folder);
+                    Directory.Delete(folder);
+                    driver.Messages.Clear();
+                    CheckBox log = driver.Get<CheckBox>("CR_Log_CheckBox");
+                    log.Checked = true;
+                    FormDriver.Pump(100);
+                    Assert.StartsWith("Unable to create the log file: ", driver.Messages.Single());
+                    Assert.False(log.Checked);
+                    Assert.True(driver.Get<Button>("changeLoggingFolderButton").Enabled);
+                    Directory.CreateDirectory(folder);
+                    log.Checked = true;
+                    log.Checked = false;
+                    Assert.Single(Directory.GetFiles(folder, "* Commmand_Box_Log.csv"));
+                }
+            }
+            finally
+            {
+                File.Delete(SETTINGS);
+                if (Directory.Exists(folder))
+                {
+                    Directory.Delete(folder, true);
+                }
+            }
+        }
+
+        [Fact]
         public void LogAllAndStopAllToggleEveryItemAndTheFolderWaitsForThem()
         {
             string folder = NewFolder();
@@ -178,7 +246,10 @@ namespace MeldaRio.Tests
                 {
                     Assert.Equal(Path.Combine(Application.StartupPath, "SupportingFiles/Logging"), driver.Text("loggingFolderNameBox"));
                     Assert.True(Directory.Exists(driver.Text("loggingFolderNameBox")));
+                    // A settings file removed while the program runs is made again at its end.
+                    File.Delete(SETTINGS);
                 }
+                Assert.Contains("<Setting Name=\"TooltipDuration\">1</Setting>", File.ReadAllText(SETTINGS));
             }
             finally
             {

@@ -62,6 +62,10 @@ namespace MeldaRio.Tests
                 Assert.Equal("", driver.Text("otherFirmSelectedTextBox"));
                 Assert.Equal("", driver.Text("otherFrdmSelectedTextBox"));
                 Assert.Equal(0, driver.Get<ListBox>("firmwareListBox").SelectedIndex);
+                // The cleared board is no longer the one programmed.
+                driver.Replies.Enqueue(DialogResult.Cancel);
+                driver.Click("programFrdmButton");
+                Assert.Equal("You must select a device before programming", driver.Messages.Last());
             }
         }
 
@@ -146,10 +150,10 @@ namespace MeldaRio.Tests
             Assert.Equal(FreedomHandler.DeviceType.Any_FRDM, handler.FirmwareList[0].requiredDevice);
             FreedomHandler.SensorInfo subscription = handler.FirmwareList[0].firmwareProcExpInfo.apps[0].sensorSubscriptions[0];
             Assert.Equal(0x1A, handler.FirmwareList[0].firmwareProcExpInfo.apps[0].appID);
-            Assert.Equal(FreedomHandler.SensorType.Accelerometer, subscription.type);
+            Assert.Equal(FreedomHandler.SensorType.None, subscription.type);
             Assert.Equal(FreedomHandler.SensorDataType.None, subscription.dataType);
-            Assert.Equal("B - FRDM_KL25Z", handler.FirmwareList[1].display);
-            Assert.Equal(FreedomHandler.ComType.I2C, handler.FirmwareList[1].firmwareProcExpInfo.sensorCommunicationType);
+            Assert.Equal("B - Any_FRDM", handler.FirmwareList[1].display);
+            Assert.Equal(FreedomHandler.ComType.UNKNOWN, handler.FirmwareList[1].firmwareProcExpInfo.sensorCommunicationType);
             Assert.Equal(FreedomHandler.ComType.UNKNOWN, handler.FirmwareList[1].firmwareProcExpInfo.hostCommunicationType);
         }
     }

@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -26,6 +27,28 @@ namespace MeldaRio.Tests
                 Assert.Equal(2, driver.Get<TableLayoutPanel>("graphLayoutPanel").Controls.Count);
                 string[] logged = driver.Get<TableLayoutPanel>("loggingTableLayoutPanel").Controls.OfType<Label>().Select(l => l.Text).ToArray();
                 Assert.Equal(new[] { "Item", "File Name", "Logging", "Command/Response Box", "Streaming Box", "RLI Response Box", "Accelerometer Stream", "Quick-Read" }, logged);
+            }
+        }
+
+        [Fact]
+        public void StartsFromAnotherFolderWithTheProgramsSupportingFiles()
+        {
+            string current = Directory.GetCurrentDirectory();
+            string elsewhere = Path.Combine(Path.GetTempPath(), "MeldaRio elsewhere");
+            Directory.CreateDirectory(elsewhere);
+            Directory.SetCurrentDirectory(elsewhere);
+            try
+            {
+                using (FormDriver driver = new FormDriver())
+                {
+                    Assert.Contains("Quick Start", driver.Text("quickStartRichTextBox"));
+                    Assert.NotEmpty(driver.Get<ListBox>("firmwareListBox").Items);
+                }
+                Assert.False(Directory.Exists(Path.Combine(elsewhere, "SupportingFiles")));
+            }
+            finally
+            {
+                Directory.SetCurrentDirectory(current);
             }
         }
     }
