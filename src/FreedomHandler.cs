@@ -200,7 +200,9 @@ namespace MeldaRio
                             firmwareFileInfo.name = node.InnerText.Trim();
                             break;
                         case "Path":
-                            firmwareFileInfo.path = node.InnerText.Trim();
+                            // A relative path is taken from the program's folder, whatever the
+                            // current folder is.
+                            firmwareFileInfo.path = Path.Combine(Path.GetDirectoryName(typeof(FreedomHandler).Assembly.Location), node.InnerText.Trim());
                             break;
                         case "RequiredDevice":
                             // An unknown name keeps the default, Any_FRDM; the other lookups

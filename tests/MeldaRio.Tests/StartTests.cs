@@ -42,6 +42,8 @@ namespace MeldaRio.Tests
                 using (FormDriver driver = new FormDriver())
                 {
                     Assert.Contains("Quick Start", driver.Text("quickStartRichTextBox"));
+                    // The catalogue's images are there to program a board with.
+                    Assert.All(driver.Get<ListBox>("firmwareListBox").Items.Cast<FreedomHandler.FirmwareFileInfo>(), f => Assert.True(File.Exists(f.path)));
                     Assert.NotEmpty(driver.Get<ListBox>("firmwareListBox").Items);
                 }
                 Assert.False(Directory.Exists(Path.Combine(elsewhere, "SupportingFiles")));
