@@ -202,7 +202,7 @@ namespace MeldaRio
                         case "Path":
                             // A relative path is taken from the program's folder, whatever the
                             // current folder is.
-                            firmwareFileInfo.path = Path.Combine(Path.GetDirectoryName(typeof(FreedomHandler).Assembly.Location), node.InnerText.Trim());
+                            firmwareFileInfo.path = Path.Combine(Program.Folder, node.InnerText.Trim());
                             break;
                         case "RequiredDevice":
                             // An unknown name keeps the default, Any_FRDM; the other lookups

@@ -44,7 +44,7 @@ namespace MeldaRio
             {
                 // The default file is found in the program's own folder, whatever the current
                 // working directory is.
-                string defaultSpec = Path.Combine(Path.GetDirectoryName(typeof(GraphController).Assembly.Location), @"SupportingFiles/GraphSpecXMLs/DefaultGraphSpec.xml");
+                string defaultSpec = Path.Combine(Program.Folder, @"SupportingFiles/GraphSpecXMLs/DefaultGraphSpec.xml");
                 if (File.Exists(defaultSpec))
                 {
                     xmlD.Load(defaultSpec);

@@ -1,10 +1,17 @@
 using System;
+using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace MeldaRio
 {
     static class Program
     {
+        /// <summary>
+        /// The program's own folder, which holds SupportingFiles whatever the current folder is.
+        /// </summary>
+        internal static readonly string Folder = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
+
         /// <summary>
         /// The main entry point for the application.
         /// </summary>

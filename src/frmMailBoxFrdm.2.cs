@@ -25,8 +25,6 @@ namespace MeldaRio
 
         private OpenFileDialog openFileDialog1 = new OpenFileDialog();
         private string currentTab = "portTab";
-        // The program's own folder, which holds SupportingFiles whatever the current folder is.
-        private static readonly string programFolder = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
         private string commandFolderPath = Path.Combine(Application.StartupPath, @"SupportingFiles/CommandListFiles");
         private string firmwareFolderPath = Path.Combine(Application.StartupPath, @"SupportingFiles/FirmwareFiles/Binaries");
         private readonly byte[] RESPONSE_VERSION_REQUEST = { 0x00, 0x58, 0xF1, 0x2C, 0x00, 0x80, 0xF1, 0x91, 0x27, 0x00, 0x50, 0x00, 0x00, 0x00, 0x00, 0x7E };
@@ -110,19 +108,19 @@ namespace MeldaRio
             //this loads values from an xml file, this value is 'global' loaded once at launch
             XmlDocument doc = new XmlDocument();
             doc.XmlResolver = null;
-            if (!File.Exists(Path.Combine(programFolder, @"SupportingFiles/Settings.xml")))
+            if (!File.Exists(Path.Combine(Program.Folder, @"SupportingFiles/Settings.xml")))
             {
                 //just make the file
                 XmlDocument tDoc = new XmlDocument();
                 tDoc.AppendChild(tDoc.CreateXmlDeclaration("1.0", "utf-8", "no"));
                 tDoc.AppendChild(tDoc.CreateElement("KIT_SETTINGS"));
-                tDoc.Save(Path.Combine(programFolder, @"SupportingFiles/Settings.xml"));
+                tDoc.Save(Path.Combine(Program.Folder, @"SupportingFiles/Settings.xml"));
             }
-            doc.Load(Path.Combine(programFolder, @"SupportingFiles/Settings.xml"));
+            doc.Load(Path.Combine(Program.Folder, @"SupportingFiles/Settings.xml"));
 
-            if (File.Exists(Path.Combine(programFolder, @"SupportingFiles/KIT Quick Start.rtf")))
+            if (File.Exists(Path.Combine(Program.Folder, @"SupportingFiles/KIT Quick Start.rtf")))
             {
-                quickStartRichTextBox.LoadFile(Path.Combine(programFolder, @"SupportingFiles/KIT Quick Start.rtf"));
+                quickStartRichTextBox.LoadFile(Path.Combine(Program.Folder, @"SupportingFiles/KIT Quick Start.rtf"));
             }
             else
             {
@@ -273,12 +271,12 @@ namespace MeldaRio
         {
             XmlDocument doc = new XmlDocument();
             doc.XmlResolver = null;
-            if (!File.Exists(Path.Combine(programFolder, @"SupportingFiles/Settings.xml")))
+            if (!File.Exists(Path.Combine(Program.Folder, @"SupportingFiles/Settings.xml")))
             {
                 // A new file gets an empty settings root, so the Load below can read it.
-                System.IO.File.WriteAllText(Path.Combine(programFolder, @"SupportingFiles/Settings.xml"), "<KIT_SETTINGS />");
+                System.IO.File.WriteAllText(Path.Combine(Program.Folder, @"SupportingFiles/Settings.xml"), "<KIT_SETTINGS />");
             }
-            doc.Load(Path.Combine(programFolder, @"SupportingFiles/Settings.xml"));
+            doc.Load(Path.Combine(Program.Folder, @"SupportingFiles/Settings.xml"));
 
             XmlNode root = doc.SelectSingleNode("//KIT_SETTINGS");
             if (root == null)
@@ -390,7 +388,7 @@ namespace MeldaRio
                 root.AppendChild(tooltipChild);
             }
 
-            doc.Save(Path.Combine(programFolder, @"SupportingFiles/Settings.xml"));
+            doc.Save(Path.Combine(Program.Folder, @"SupportingFiles/Settings.xml"));
         }
 
         #region updated communication Functions
@@ -426,7 +424,7 @@ namespace MeldaRio
             serialPort1.DataReceived += ISF_DataReceived_2_0_Burst;
 
             // The firmware list is found in the program's folder, not taken from firmwareFolderPath.
-            freedomHandler = new FreedomHandler(Path.Combine(programFolder, @"SupportingFiles/FirmwareFiles/FirmwareFileList.xml"));
+            freedomHandler = new FreedomHandler(Path.Combine(Program.Folder, @"SupportingFiles/FirmwareFiles/FirmwareFileList.xml"));
             firmwareListBox.DisplayMember = "display";
             foreach (FreedomHandler.FirmwareFileInfo file in freedomHandler.FirmwareList)
             {
