@@ -466,11 +466,11 @@ namespace MeldaRio
         private void clearOtherFrdmButton_Click(object sender, EventArgs e)
         {
             otherFrdmSelectedTextBox.Clear();
-            // The device is reset here, as item 0 may already be selected and then raises no
-            // change; otherwise the list goes back to item 0.
-            selectedDevice = new FreedomHandler.Device();
+            // The device is reset in both branches: item 0 may already be selected, and then
+            // going back to it raises no change for the list handler to act on.
             if (foundFrdmListBox.Items.Count > 0)
             {
+                selectedDevice = new FreedomHandler.Device();
                 foundFrdmListBox.SelectedIndex = 0;
             }
             else
