@@ -335,8 +335,8 @@ namespace MeldaRio
                 // keeps the user's scaling. This needs xAxis and yAxis to be set beforehand.
                 AxisMode xAxisMode = g.xAxis.Mode;
                 AxisMode yAxisMode = g.yAxis.Mode;
-                Range xamoo = g.xAxis.Range;
-                Range yamoo = g.yAxis.Range;
+                Range xAxisRange = g.xAxis.Range;
+                Range yAxisRange = g.yAxis.Range;
                 // A new chart control is built each time. Anything holding the old ScatterGraph
                 // must take the new one from containedGraph.
                 g.containedGraph = new ScatterGraph();
@@ -346,8 +346,8 @@ namespace MeldaRio
 
                 g.xAxis.Mode = xAxisMode;
                 g.yAxis.Mode = yAxisMode;
-                g.xAxis.Range = xamoo;
-                g.yAxis.Range = yamoo;
+                g.xAxis.Range = xAxisRange;
+                g.yAxis.Range = yAxisRange;
 
                 g.containedGraph.XAxes.Add(g.xAxis);
                 g.containedGraph.YAxes.Add(g.yAxis);
@@ -453,15 +453,15 @@ namespace MeldaRio
                             switch (pC.units)
 		                    {
                                 case Units.COUNTS:
-                                    plotVal = (int)BitConverter.ToInt32(dataBytes, 0);
+                                    plotVal = BitConverter.ToInt32(dataBytes, 0);
                                     // Dividing by 2^(32 - bitsOfData) brings the field at the top
                                     // of the word back to its count. With 16 bits, 0x12340000 /
                                     // 65536 gives 0x1234. With 32 bits the divisor is 1.
-                                    plotVal /= Math.Pow((double)2, (double)(32 - pC.bitsOfData));  //the field sits at the top of the word, so this leaves the exact value being shown
+                                    plotVal /= Math.Pow(2, 32 - pC.bitsOfData);  //the field sits at the top of the word, so this leaves the exact value being shown
                                     break;
                                 case Units.FLOAT:
                                     plotVal = BitConverter.ToSingle(dataBytes, 0);
-                                    plotVal /= (int)Math.Pow((double)2, (double)(pC.bitsOfData % 32));    //Let plotVal reflect the bits being shown, not the total bits available
+                                    plotVal /= (int)Math.Pow(2, pC.bitsOfData % 32);    //Let plotVal reflect the bits being shown, not the total bits available
                                     break;
                                 case Units.ENGFIXED:
                                     //Account for the sign bit that might be set
@@ -471,7 +471,7 @@ namespace MeldaRio
                                         // Shifting the signed int right is arithmetic, so the top
                                         // bit is copied down and a negative field stays negative.
                                         engValue >>= (32 - pC.bitsOfData);   //We moved it left by the extra bits, and need to take that into account to make a sign aware value
-                                        plotVal = engValue / Math.Pow((double)2, (double)(pC.bitsOfData - pC.integerBits));
+                                        plotVal = engValue / Math.Pow(2, pC.bitsOfData - pC.integerBits);
                                     }
                                     else
                                     {
@@ -483,7 +483,7 @@ namespace MeldaRio
                                         // The remaining bits are split into integer and fraction
                                         // parts. With 16 bits and 4 integer bits the divisor is
                                         // 2^12, so 0x1800 gives 1.5.
-                                        plotVal = engValue / Math.Pow((double)2, (double)(pC.bitsOfData - pC.integerBits));
+                                        plotVal = engValue / Math.Pow(2, pC.bitsOfData - pC.integerBits);
                                     }
 
                                     break;
@@ -551,12 +551,12 @@ namespace MeldaRio
                         switch (pC.units)
                         {
                             case Units.COUNTS:
-                                plotVal = (int)BitConverter.ToInt32(dataBytes, 0);
-                                plotVal /= Math.Pow((double)2, (double)(32 - pC.bitsOfData));  //the field sits at the top of the word, so this leaves the exact value being shown
+                                plotVal = BitConverter.ToInt32(dataBytes, 0);
+                                plotVal /= Math.Pow(2, 32 - pC.bitsOfData);  //the field sits at the top of the word, so this leaves the exact value being shown
                                 break;
                             case Units.FLOAT:
                                 plotVal = BitConverter.ToSingle(dataBytes, 0);
-                                plotVal /= (int)Math.Pow((double)2, (double)(pC.bitsOfData % 32));    //Let plotVal reflect the bits being shown, not the total bits available
+                                plotVal /= (int)Math.Pow(2, pC.bitsOfData % 32);    //Let plotVal reflect the bits being shown, not the total bits available
                                 break;
                             case Units.ENGFIXED:
                                 //Account for the sign bit that might be set
@@ -564,13 +564,13 @@ namespace MeldaRio
                                 {
                                     int engValue = BitConverter.ToInt32(dataBytes, 0);
                                     engValue >>= (32 - pC.bitsOfData);   //We moved it left by the extra bits, and need to take that into account to make a sign aware value
-                                    plotVal = engValue / Math.Pow((double)2, (double)(pC.bitsOfData - pC.integerBits));
+                                    plotVal = engValue / Math.Pow(2, pC.bitsOfData - pC.integerBits);
                                 }
                                 else
                                 {
                                     UInt32 engValue = BitConverter.ToUInt32(dataBytes, 0);
                                     engValue >>= (32 - pC.bitsOfData);
-                                    plotVal = engValue / Math.Pow((double)2, (double)(pC.bitsOfData - pC.integerBits));
+                                    plotVal = engValue / Math.Pow(2, pC.bitsOfData - pC.integerBits);
                                 }
 
                                 break;
