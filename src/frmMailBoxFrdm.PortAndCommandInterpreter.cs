@@ -61,7 +61,7 @@ namespace MeldaRio
                         case Packet_Parser_2_0_State.AWAITING_START_BYTE:
                             // Any bytes before the first 0x7E are dropped, which lets the parser
                             // resynchronise after noise or a partial frame.
-                            if (currentChar == 0x7E)
+                            if (currentChar == HEADER_FOOTER)
                             {
                                 comState = Packet_Parser_2_0_State.AWAITING_PROTOCOL_ID;
                             }
@@ -72,7 +72,7 @@ namespace MeldaRio
                             {
                                 // Consecutive 0x7E bytes are treated as frame gaps; the first
                                 // non-0x7E byte becomes the protocol ID and starts a new packet.
-                                case 0x7E:
+                                case HEADER_FOOTER:
                                     comState = Packet_Parser_2_0_State.AWAITING_PROTOCOL_ID;
                                     break;
                                 default:
@@ -98,7 +98,7 @@ namespace MeldaRio
                                     break;
                                 // A closing 0x7E ends the packet even when contents is empty, so a
                                 // packet with only a protocol ID is still queued.
-                                case 0x7E:
+                                case HEADER_FOOTER:
                                     //Store and output, then look for new packet
                                     unhandledPackets.Add(currentPacket);
                                     comState = Packet_Parser_2_0_State.AWAITING_START_BYTE;
@@ -159,14 +159,14 @@ namespace MeldaRio
             }
 
             List<byte> constructed = new List<byte>();
-            constructed.Add(0x7E);
+            constructed.Add(HEADER_FOOTER);
             constructed.Add(protocolID);
             constructed.Add(AppID);
             constructed.Add(CmdID);
             constructed.Add(startOffset);
             constructed.Add(numToReadWrite);
             constructed.AddRange(data);
-            constructed.Add(0x7E);
+            constructed.Add(HEADER_FOOTER);
             serialPort1.Write(constructed.ToArray(), 0, constructed.Count);
         }
 
@@ -186,7 +186,7 @@ namespace MeldaRio
         }
 
         /// <summary>
-        /// Sends preset command 26 and waits briefly for any reply; the result is read from
+        /// Sends the CI_READ_VERSION preset and waits briefly for any reply; the result is read from
         /// isISFDevice, which is set elsewhere when the reply is handled.
         /// </summary>
         private void ISF_FIND()
@@ -194,7 +194,7 @@ namespace MeldaRio
             int timeToWait = 100;
             int total = 0;
             responseReceived = false;
-            serialPort1.Write(definedCommands[26], 0, definedCommands[26].Length);
+            serialPort1.Write(definedCommands[(int)DEFINED_PACKETS.CI_READ_VERSION], 0, definedCommands[(int)DEFINED_PACKETS.CI_READ_VERSION].Length);
             while (responseReceived == false)
             {
                 // Each pass sleeps 100 ms but adds only 10 to total, so the loop runs 11 times
@@ -538,14 +538,13 @@ namespace MeldaRio
         private string PrepareWriteData(string rawInput)
         {
 
-            char[] delims2 = { '/', '\\', ':', ';' };
+            char[] commentDelimiters = { '/', '\\', ':', ';' };
             //trim whitespace
             rawInput = Regex.Replace(rawInput, @"\s+", " ");
 
-            String ret = "";
             string rest = "";
             string bytestr = rawInput.Trim();
-            int x = rawInput.IndexOfAny(delims2);
+            int x = rawInput.IndexOfAny(commentDelimiters);
 
             // A delimiter at index 0 or 1 does not cut, so a line that starts with "//" is
             // returned whole and fails the later hex parse.
@@ -553,13 +552,12 @@ namespace MeldaRio
             {
                 bytestr = rawInput.Remove(x).Trim();
                 rest = rawInput.Substring(x).Trim();
-                while (rest.IndexOfAny(delims2) == 0)
+                while (rest.IndexOfAny(commentDelimiters) == 0)
                 {
                     rest = rest.Substring(1).Trim();
                 }
             }
-            ret += bytestr;
-            return ret;
+            return bytestr;
         }
 
         /// <summary>
@@ -627,11 +625,11 @@ namespace MeldaRio
 
 
                 List<byte> transData = new List<byte>();
-                transData.Add(0x7E);
+                transData.Add(HEADER_FOOTER);
 
-			    List<byte> checkRed = new List<byte>();
-			    checkRed.AddRange(parseWriteData(txtBytes2Write.Text));
-                if(checkRed.Count <1)
+			    List<byte> inputBytes = new List<byte>();
+			    inputBytes.AddRange(parseWriteData(txtBytes2Write.Text));
+                if(inputBytes.Count <1)
                 {
                     MessageBox.Show("Please input at least 1 byte");
                     return;
@@ -644,24 +642,24 @@ namespace MeldaRio
 
                 // Raw 0x7E bytes in the input are dropped, not escaped, so the user can't place
                 // frame delimiters inside the payload.
-                checkRed.RemoveAll(x => x == 0x7E);
-			    for (int i = 0; i < checkRed.Count; i++)
+                inputBytes.RemoveAll(x => x == HEADER_FOOTER);
+			    for (int i = 0; i < inputBytes.Count; i++)
 			    {
-				    if (i + 1 < checkRed.Count)
+				    if (i + 1 < inputBytes.Count)
 				    {
-					    if (checkRed[i] == 0x7D)
+					    if (inputBytes[i] == 0x7D)
 					    {
 						    // A 7D 5E or 7D 5D pair the user typed is taken as already escaped and
 						    // passed through as is, so it is not escaped twice.
-						    if (checkRed[i + 1] == 0x5E || checkRed[i + 1] == 0x5D)
+						    if (inputBytes[i + 1] == 0x5E || inputBytes[i + 1] == 0x5D)
 						    {
-							    transData.Add(checkRed[i]);
-							    transData.Add(checkRed[i + 1]);
+							    transData.Add(inputBytes[i]);
+							    transData.Add(inputBytes[i + 1]);
 							    i++;
 							    continue;
 						    }
 					    }
-					    switch (checkRed[i])
+					    switch (inputBytes[i])
 					    {
 						    case 0x7E:
 							    transData.Add(0x7D);
@@ -672,14 +670,14 @@ namespace MeldaRio
 							    transData.Add(0x5D);
 							    break;
 						    default:
-							    transData.Add(checkRed[i]);
+							    transData.Add(inputBytes[i]);
 							    break;
 					    }
 					    continue;
 				    }
 				    // The last byte has no following byte to pair with, so it is escaped on its
 				    // own here.
-				    switch (checkRed[i])
+				    switch (inputBytes[i])
 				    {
 					    case 0x7E:
 						    transData.Add(0x7D);
@@ -690,10 +688,10 @@ namespace MeldaRio
 						    transData.Add(0x5D);
 						    continue;
 				    }
-                    transData.Add(checkRed[i]);
+                    transData.Add(inputBytes[i]);
 			    }
 
-                transData.Add(0x7E);
+                transData.Add(HEADER_FOOTER);
 
                 StringBuilder stringToFile = new StringBuilder();
                 StringBuilder stringToScreen = new StringBuilder();
@@ -718,7 +716,7 @@ namespace MeldaRio
 
                         // Data-only view: delimiters are hidden and escape pairs are shown as the
                         // value they stand for, e.g. 7D 5E is shown as 7E.
-                        if (transData[i] != 0x7E)
+                        if (transData[i] != HEADER_FOOTER)
                         {
                             if (transData[i] == 0x7D)
                             {
@@ -796,7 +794,7 @@ namespace MeldaRio
                 }
 
                 byte[] minSrc = getArray.Skip(11).Take(2).ToArray();
-                int majorVer = ((int)majSrc[0]);
+                int majorVer = majSrc[0];
                 // BitConverter reads the two bytes in machine order, little-endian on Windows. The
                 // minor version is the top three bits, e.g. bytes 00 40 give 0x4000, so minor = 2.
                 int minorVerOrg = BitConverter.ToInt16(minSrc, 0);

@@ -396,13 +396,13 @@ namespace MeldaRio
         private String GetISFversion()
         {
             List<byte> dataBytes = new List<byte>();
-            dataBytes.Add(0x7E);
+            dataBytes.Add(HEADER_FOOTER);
             dataBytes.Add(0x01);
             dataBytes.Add(0x00);
             dataBytes.Add(0x00);
             dataBytes.Add(0x00);
             dataBytes.Add(0x00);
-            dataBytes.Add(0x7E);
+            dataBytes.Add(HEADER_FOOTER);
 
             // Sends the version request frame; the reply comes back later via the receive handler,
             // and isISFResponse marks it as expected.

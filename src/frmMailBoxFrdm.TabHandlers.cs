@@ -252,7 +252,7 @@ namespace MeldaRio
                 RLI_Store.values.Add(new RLI_Val() { address = 0, value = tempByte });
                 // The new slave address is sent as the first of three payload bytes; the two zero
                 // bytes pad it to the length 0x03 in the header.
-                ISF_SendPacket(0x01, RLI_APP_ADDR, 0x02, 0x00, 0x03, new List<byte>() { tempByte, 0x00, 0x00 });
+                ISF_SendPacket((byte)KNOWN_PROTOCOLS.COMMAND_INTERPRETER, RLI_APP_ADDR, (byte)CI_CMD.CI_CMD_WRITE_CONFIG, 0x00, 0x03, new List<byte>() { tempByte, 0x00, 0x00 });
             }
             else
             {
@@ -263,11 +263,8 @@ namespace MeldaRio
         private void readRLIButton_Click(object sender, EventArgs e)
         {
             //populate variables from box entries
-            byte numBytes = 1;
-            byte startAddress = 0;
-
-            numBytes = (byte)readNumBytesUpDown.Value;
-            startAddress = (byte)readStartAddUpDown.Value;
+            byte numBytes = (byte)readNumBytesUpDown.Value;
+            byte startAddress = (byte)readStartAddUpDown.Value;
 
             //Set RLI prep structure
             RLI_Store = new RLI_Holder();
@@ -282,17 +279,14 @@ namespace MeldaRio
             }
             // Only the start address goes in the payload; numBytes in the header tells the device
             // how many consecutive bytes to return.
-            ISF_SendPacket(0x01, RLI_APP_ADDR, 0x08, 0x01, numBytes, new List<byte>() { startAddress });
+            ISF_SendPacket((byte)KNOWN_PROTOCOLS.COMMAND_INTERPRETER, RLI_APP_ADDR, (byte)CI_CMD.CI_CMD_READ_REGISTER, 0x01, numBytes, new List<byte>() { startAddress });
         }
 
         private void writeRLIButton_Click(object sender, EventArgs e)
         {
             //populate variables from box entries
-            byte numBytes = 1;
-            byte startAddress = 0;
-
-            numBytes = (byte)writeNumBytesUpDown.Value;
-            startAddress = (byte)writeStartAddUpDown.Value;
+            byte numBytes = (byte)writeNumBytesUpDown.Value;
+            byte startAddress = (byte)writeStartAddUpDown.Value;
 
             //parse the box that contains the hopefully comma seperated list of write values, add them to a list
             List<byte> valsToWrite = new List<byte>();
@@ -361,7 +355,7 @@ namespace MeldaRio
             // which is 4.
             numBytes += 1;
 
-            ISF_SendPacket(0x01, RLI_APP_ADDR, 0x07, numBytes, 0x00, valsToWrite);
+            ISF_SendPacket((byte)KNOWN_PROTOCOLS.COMMAND_INTERPRETER, RLI_APP_ADDR, (byte)CI_CMD.CI_CMD_WRITE_REGISTER, numBytes, 0x00, valsToWrite);
         }
         #endregion
 

@@ -15,10 +15,7 @@ namespace MeldaRio
         /// </summary>
         private const byte MAILBOX_ADDR = 1;
         private const byte OUR_APP_ADDR = 2;
-        /// <summary>
-        /// 126 is 0x7E in hexadecimal, which is how this value appears in raw byte dumps.
-        /// </summary>
-        private const byte HEADER_FOOTER = 126;
+        private const byte HEADER_FOOTER = 0x7E;
         #endregion
 
         #region Windows Form Designer Members
