@@ -671,7 +671,7 @@ namespace MeldaRio
                             #region variable spec
                             // Bit 7 of the second byte marks a response; anything without it is
                             // counted in packetsLost and not shown.
-                            bool isResponse = ((thisPacket.contents[1] & 0x80) > 0) ? true : false;
+                            bool isResponse = (thisPacket.contents[1] & 0x80) > 0;
                             int mtype;
 
                             #endregion
@@ -686,18 +686,18 @@ namespace MeldaRio
 
                             switch (mtype)
                             {
-                                case 0x00:
-                                case 0x02:
-                                case 0x40:
+                                case (int)CI_RESPONSE.CI_ERROR_NONE:
+                                case (int)CI_RESPONSE.CI_VERSION_RESPONSE:
+                                case (int)CI_RESPONSE.CI_RESP_QUICKREAD:
                                     byte source = thisPacket.contents[0];
                                     switch (source)
                                     { 
                                         case 0x00:
-                                        case 0x01:
+                                        case MAILBOX_ADDR:
                                             thisPacket.ResponseKind = ResponceType.CI;
                                             ciPackets.Add(thisPacket);
                                             break;
-                                        case 0x02:
+                                        case OUR_APP_ADDR:
                                             // Masking with 0x74 keeps bits 2, 4, 5 and 6, so 0x40
                                             // means a streamed value and 0x00 a plain reply; other
                                             // results are dropped silently.
@@ -938,12 +938,12 @@ namespace MeldaRio
         {
             // RunWorkerAsync is guarded by IsBusy in the callers, so this flag only catches a
             // second start before IsBusy updates.
-            if (steamDebouncing)
+            if (streamDebouncing)
             {
                 return;//don't spin up two background workers on accident
             }
             //it should never get started twice
-            steamDebouncing = true;
+            streamDebouncing = true;
 
             try
             {
@@ -1010,13 +1010,13 @@ namespace MeldaRio
             {
                 // Reported as closeWriteStreams reports its failures.
                 Console.WriteLine(ex.Message);
-                steamDebouncing = false;
+                streamDebouncing = false;
             }
             
 
             // Anything left unplotted when the worker stops is discarded.
             graphPacketsQueue = new ConcurrentQueue<GraphDataHolder>();
-            steamDebouncing = false;
+            streamDebouncing = false;
         }
         private void writeToGraph(NationalInstruments.UI.ScatterPlot plot, double x, double y)
         {

@@ -363,7 +363,7 @@ namespace MeldaRio
         private GraphController graphController;
         private int prevSelected = 0;
         private bool graphDebouncing = false;
-        private bool steamDebouncing = false;
+        private bool streamDebouncing = false;
         private TimeSpan sinceLastPacket;
         private int sinceLastPacketInt;
         #endregion
