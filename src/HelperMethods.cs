@@ -18,7 +18,7 @@ namespace MeldaRio
         static HelperMethods()
         {
             colorList.AddRange((KnownColor[])Enum.GetValues(typeof(KnownColor)));
-            colorList = colorList.Where(x => !Color.FromKnownColor(x).IsSystemColor && (int)x > 27).ToList(); //Skip System and <Web> colors (greys)
+            colorList = colorList.Where(x => !Color.FromKnownColor(x).IsSystemColor && x > KnownColor.Transparent).ToList(); //Skip System and <Web> colors (greys)
         }
 
         public static Color makeRandomColor()

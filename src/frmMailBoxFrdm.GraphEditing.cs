@@ -395,9 +395,9 @@ namespace MeldaRio
 
             // A stored bit count below the control's minimum is clamped up to it, since setting
             // Value below Minimum throws.
-            if ((decimal)thisPlot.bitsOfData >= dataBitsUpDown.Minimum)
+            if (thisPlot.bitsOfData >= dataBitsUpDown.Minimum)
             {
-                dataBitsUpDown.Value = (decimal)thisPlot.bitsOfData;
+                dataBitsUpDown.Value = thisPlot.bitsOfData;
             }
             else
             {
@@ -440,9 +440,9 @@ namespace MeldaRio
 
             // A plot can point at a streamID that no stream in this graph has, for example after a
             // stream is removed.
-            var containsMatchingStream = ((GraphContainer)graphsBox.SelectedItem).plots.Count(x => x.StreamContainer && x.streamID == thisPlot.streamID);
+            var matchingStreamCount = ((GraphContainer)graphsBox.SelectedItem).plots.Count(x => x.StreamContainer && x.streamID == thisPlot.streamID);
 
-            if (containsMatchingStream > 0)
+            if (matchingStreamCount > 0)
             {
                 streamSelectBox.SelectedIndex = streamSelectBox.Items.IndexOf(((GraphContainer)graphsBox.SelectedItem).plots.Where(x => x.StreamContainer && x.streamID == thisPlot.streamID).ToArray()[0]);
             }
@@ -478,9 +478,9 @@ namespace MeldaRio
             }
             byteStringBox.Text = bytesUsedText;
 
-            if ((decimal)thisPlot.bitsOfData >= dataBitsUpDown.Minimum)
+            if (thisPlot.bitsOfData >= dataBitsUpDown.Minimum)
             {
-                dataBitsUpDown.Value = (decimal)thisPlot.bitsOfData;
+                dataBitsUpDown.Value = thisPlot.bitsOfData;
             }
             else
             {
@@ -776,7 +776,7 @@ namespace MeldaRio
 
             // Defaults to a single byte 0, the sample number, for a stream whose byte box is empty
             // or reads "Sample Number".
-            int[] bytesUsedHolder = new int[1] { new int() };
+            int[] bytesUsedHolder = new int[] { 0 };
 
             if (streamSelectBox.Text == "No Stream")
             {
@@ -811,8 +811,8 @@ namespace MeldaRio
                 if (thisPlot.streamID != StreamIdHolder)
                 {
                     // Stream IDs only need to be unique within the selected graph.
-                    var streamList = ((GraphContainer)graphsBox.SelectedItem).plots.Where(p => p.StreamContainer && p.streamID == StreamIdHolder).Count();
-                    if (streamList != 0)
+                    var sameIdStreamCount = ((GraphContainer)graphsBox.SelectedItem).plots.Where(p => p.StreamContainer && p.streamID == StreamIdHolder).Count();
+                    if (sameIdStreamCount != 0)
                     {
                         MessageBox.Show("The entered Stream ID is in use by another Stream, please choose a different Stream ID");
                         graphDebouncing = false;
@@ -827,8 +827,8 @@ namespace MeldaRio
                         case DialogResult.Yes:
                             // This still matches on the old streamID, since thisPlot.streamID is
                             // only replaced further down.
-                            var streamList = ((GraphContainer)graphsBox.SelectedItem).plots.Where(p => p.StreamContainer == false && p.streamID == thisPlot.streamID);
-                            foreach (PlotContainer p in streamList)
+                            var childPlots = ((GraphContainer)graphsBox.SelectedItem).plots.Where(p => p.StreamContainer == false && p.streamID == thisPlot.streamID);
+                            foreach (PlotContainer p in childPlots)
                             {
                                 p.streamID = StreamIdHolder;
                             }
@@ -953,7 +953,6 @@ namespace MeldaRio
                 return;
             }
 
-            GraphContainer graphOld = (GraphContainer)graphsBox.SelectedItem;
             GraphContainer graphNew = (GraphContainer)copyToDrop.SelectedItem;
 
             // The copy is a new PlotContainer built from the selected one, and it may land in the

@@ -140,10 +140,9 @@ namespace MeldaRio
                     s.Append(pointsDict[pointsDict.Keys.ToArray()[0]][1].ToString() + ",");
 
                     //Only use points to be plotted (signalGraph output)
-                    List<PlotContainer> plotsAbbr = new List<PlotContainer>();
                     // Stream container plots hold raw stream data and are left out, so only
                     // plotted values reach the file.
-                    plotsAbbr = graph.plots.Where(p => !p.StreamContainer).ToList();
+                    List<PlotContainer> plotsAbbr = graph.plots.Where(p => !p.StreamContainer).ToList();
 
                     // Every value but the last is followed by ", ", giving a line such as "12.5,1,
                     // 2, 3". This assumes at least one non-stream plot.

@@ -137,9 +137,9 @@ namespace MeldaRio
 
         private void unitComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Only the third unit choice uses the engineering settings. It starts with 1 integer
+            // Only engineering fixed point uses the engineering settings. It starts with 1 integer
             // bit; the other units force 0.
-            if (unitComboBox.SelectedIndex == 2)
+            if (unitComboBox.SelectedIndex == (int)Units.ENGFIXED)
             {
                 engSettingsGroup.Enabled = true;
                 integerBitsUpDown.Value = 1;
