@@ -379,8 +379,7 @@ namespace MeldaRio
 
         #region RLI
         /// <summary>
-        /// This is public and null until assigned, so code outside this form can read or replace
-        /// it.
+        /// A struct, so never null; its values list is null until a register request fills it.
         /// </summary>
         public RLI_Holder RLI_Store; 
         #endregion
