@@ -417,11 +417,8 @@ namespace MeldaRio
                                         {
                                             reader.Close();
                                             MessageBox.Show("Board was not programmed, Firmaware file may be invalid, please try again");
-                                            reader.Dispose();
                                             return FreedomHandler.ProgramResult.FAILURE_BAD_Firmware;
                                         }
-                                        reader.Close();
-                                        reader.Dispose();
                                     }
                                 }
 
@@ -447,12 +444,10 @@ namespace MeldaRio
                                         {
                                             reader.Close();
                                             MessageBox.Show("Firmware programming has failed, board not ready");
-                                            reader.Dispose();
                                             return FreedomHandler.ProgramResult.FAILURE_UNKNOWN;
                                         }
                                         reader.Close();
                                         MessageBox.Show("Programming Successful");
-                                        reader.Dispose();
                                         return FreedomHandler.ProgramResult.SUCCESS;
                                     }
 
